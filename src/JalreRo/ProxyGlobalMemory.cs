@@ -1,0 +1,6 @@
+using System.IO.Ports;
+using System.Windows.Forms;
+
+namespace JalreRo
+{
+}
