@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 
-using GarsaRex.Common_Const;
 using System.Runtime.InteropServices;
 using GarsaRex.Progress;
 

@@ -19,19 +19,6 @@ namespace GarsaRex
         CONFIG    = 8
     }
     
-    public enum ACT_SORT_BY
-    {
-        TIME          = 0,
-        DATE          = 1,
-        DESCRIPTION        = 2
-    }
-
-    public enum ACT_SORT_ORDER
-    {
-        DESCENDING     = 0,
-        ASCENDING      = 1
-    }
-
     /// <summary>
     /// Entries are sorted by the fields picked by ACT_SORT_BY and ACT_SORT_ORDER. A default value
     /// has a null msg.

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using GarsaRex.Registry;
 using System.Collections.Generic;
 
 namespace GarsaRex {

@@ -6,7 +6,6 @@ using System.Diagnostics;
 
 using GarsaRex.Globalization;
 using GarsaRex.UserInput;
-using GarsaRex.Protocol;
 
 namespace GarsaRex
 {

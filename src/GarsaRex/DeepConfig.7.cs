@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using GarsaRex.Globalization;
 using GarsaRex.UserInput;
-using GarsaRex.Comm;
 
 namespace GarsaRex
 {

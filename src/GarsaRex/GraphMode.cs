@@ -41,7 +41,7 @@ namespace GarsaRex {
     private GarsaRex.Controls.LegendItem legendItem6;
     private GarsaRex.Controls.LegendItem legendItem7;
     private GarsaRex.Controls.LegendItem legendItem8;
-		private GarsaRex.TickLoop m_TickLoop;
+		private TickLoop m_TickLoop;
 		public bool m_bLiveData = true;
 		private GraphSetup m_SetupDlg = null;
 

@@ -8,7 +8,6 @@ using SysLibInitNameSpace;
 
 
 using GarsaRex;
-using GarsaRex.Alarm;
 using GarsaRex.ComputerIO;
 using GarsaRex.Globalization;
 

@@ -1,13 +1,9 @@
 using System;
 using System.IO;
 using GarsaRex;
-using GarsaRex.Composites;
 using GarsaRex.Programming;
-using GarsaRex.AlarmManagement;
 using GarsaRex.ComputerIO;
-using GarsaRex.Maintenance;
 using GarsaRex.Globalization;
-using GarsaRex.Hardware;
 
 namespace JalreRo
 {

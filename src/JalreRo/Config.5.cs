@@ -4,8 +4,6 @@ using System.Timers;
 using System.IO;
 using GarsaRex;
 using GarsaRex.Globalization;
-using GarsaRex.PortalMemory;
-using GarsaRex.DSP.Configuration;
 
 namespace JalreRo
 {

@@ -2,9 +2,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using GarsaRex.Utility.TimeConversion;
-using Data_Structures;
-using GarsaRex.TDC;
 using JalreRo;
 using GarsaRex.Globalization;
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using GarsaRex;
 using GarsaRex.ComputerIO;
-using GarsaRex.Graphs.Generic;
 using GarsaRex.Globalization;
 
 namespace JalreRo

@@ -6,14 +6,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using GarsaRex;
 using GarsaRex.ComputerIO;
-using GarsaRex.SysMon;
-using GarsaRex.Instrument;
 using GarsaRex.Globalization;
-using GarsaRex.IO;
-using GarsaRex.PID;
 using GarsaRex.Progress;
 using GarsaRex.Programming;
-using GarsaRex.Network;
 
 namespace JalreRo
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarsaRex.WizardBase;
+using WizardBase;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.AICalWizard
@@ -177,7 +177,7 @@ namespace GarsaRex.AICalWizard
             this.NumLinesToDraw = 0;
             this.StepDescription = "Please wait while a precise input reading is obtained.";
             this.StepTitle = "High Calibration Value";
-            this.ShowStep += new GarsaRex.WizardBase.ShowStepEventHandler(this.OnShowStep);
+            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
             this.ResumeLayout(false);
 
         }

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarsaRex.WizardBase;
+using WizardBase;
 using GarsaRex.Controls;
 using GarsaRex.Globalization;
 using GarsaRex.UserInput;
@@ -191,7 +191,7 @@ namespace GarsaRex.AICalWizard
             this.Size = new System.Drawing.Size(477, 233);
             this.StepDescription = "Follow the instructions to set the low calibration point.";
             this.StepTitle = "Low Calibration Value";
-            this.ShowStep += new GarsaRex.WizardBase.ShowStepEventHandler(this.OnShowStep);
+            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
             this.ResumeLayout(false);
 
         }

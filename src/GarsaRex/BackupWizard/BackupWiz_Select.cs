@@ -2,8 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarsaRex.DataStorage;
-using GarsaRex.WizardBase;
+using WizardBase;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.BackupWizard
@@ -91,7 +90,7 @@ namespace GarsaRex.BackupWizard
             this.Size = new System.Drawing.Size(357, 298);
             this.StepDescription = "Choose the items you wish to include in this backup.";
             this.StepTitle = "Backup Selections";
-            this.ShowStep += new GarsaRex.WizardBase.ShowStepEventHandler(this.OnShowStep);
+            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
             this.ResumeLayout(false);
 
         }

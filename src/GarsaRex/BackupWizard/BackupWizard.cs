@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using GarsaRex.WizardBase;
+using WizardBase;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.BackupWizard

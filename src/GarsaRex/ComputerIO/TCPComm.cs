@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Collections.ObjectModel;
-using GarsaRex.UserIO;
 
 namespace GarsaRex.ComputerIO
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using GarsaRex.FileBrowser;
-using GarsaRex.Registry;
 using GarsaRex.UserInput;
 using GarsaRex.Globalization;
 using WizardBase;

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using GarsaRex.UserInput;
 using GarsaRex.Controls;
 using GarsaRex.Globalization;
-using GarsaRex.SystemData;
 
 namespace GarsaRex.FileBrowser
 {

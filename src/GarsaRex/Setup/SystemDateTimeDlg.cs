@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using GarsaRex.Controls;
-using GarsaRex.Utils;
 using GarsaRex.UserInput;
 
 namespace GarsaRex.Setup

@@ -1,6 +1,6 @@
 namespace GarsaRex.SysInfo
 {
-    partial class ActivityLogPage : GarsaRex.SysInfo.TabControlExtremePage 
+    partial class ActivityLogPage : TabControlExtremePage 
     {
         /// <summary> 
         /// Required designer variable.

@@ -99,7 +99,7 @@ namespace GarsaRex.SysInfo
             // of 9 or higher; otherwise the list is cleared and left empty.
             if (m_ActivityLogSettings.date > m_ShipDate || (byte)m_JalreRo.m_AccessLevel >= 9)
             {
-                GarsaRex.SysInfo.ActivityLog.GetActivity(ref actLogList, ref m_ActivityLogSettings);
+                GarsaRex.ActivityLog.GetActivity(ref actLogList, ref m_ActivityLogSettings);
             }
             listActivity.Items.Clear();
             //add new items

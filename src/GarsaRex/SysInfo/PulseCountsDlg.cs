@@ -77,7 +77,7 @@ namespace GarsaRex.SysInfo
 		/// Working copy of all twelve solenoids. Index 0 to 5 is group 0 and 6 to 11 is group 1.
 		/// </summary>
 		private JalreRo.SolenoidInfo[] m_SolInfo = new
-			GarsaRex.JalreRo.SolenoidInfo[12];
+			JalreRo.SolenoidInfo[12];
 		/// <summary>
 		/// The box whose input dialog is currently open, or null.
 		/// </summary>

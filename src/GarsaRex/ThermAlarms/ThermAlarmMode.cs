@@ -1,6 +1,5 @@
 using System.Text;
 using System.Windows.Forms;
-using GarsaRex.ThermAlarms.Setup;
 
 namespace GarsaRex.ThermAlarms
 {

@@ -2,8 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WizardBase;
-using GarsaRex.Lib;
-using GarsaRex.Calc;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.Programming.ProgramWizard

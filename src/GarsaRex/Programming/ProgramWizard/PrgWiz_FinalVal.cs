@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using GarsaRex;
 using GarsaRex.Globalization;
-using GarsaRex.DataInputOutput;
 using GarsaRex.UserInput;
 using GarsaRex.Programming;
 
