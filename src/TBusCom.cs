@@ -30,6 +30,31 @@ public struct FailedCommand
 }
 
 /// <summary>
+/// Running counts of bus failures, shown on the T-Bus diagnostics page.
+/// </summary>
+public struct TBusDiag
+{
+    public uint nTimeOut;
+    public uint nCmndFailed;
+    public uint nNoResponses;
+    public uint nAvgFailPerHour;
+    public uint nBadChkSum;
+    public uint nAllZeros;
+    public uint nNotOK;
+}
+
+/// <summary>
+/// Controller clock kept from the tick intervals; ticks are the milliseconds of the current second.
+/// </summary>
+public struct ControllerTime
+{
+    public int hours;
+    public int minutes;
+    public int seconds;
+    public float ticks;
+}
+
+/// <summary>
 /// Serial port that polls CM and TA controllers with checksummed commands and simulates replies in
 /// demo mode.
 /// </summary>

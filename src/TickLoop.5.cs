@@ -1,6 +1,5 @@
 using System;
 using GarsaRex;
-using Touchscreen;
 
 public partial class TickLoop
 {

@@ -26,6 +26,33 @@ public partial class TickLoop
     private static float OUT3LO = 5, OUT3HI = 40;
     private static float OUT4LO = 40, OUT4HI = 100;
 
+    // Flags a CM sets in an output's configuration while the output is forced on or off.
+    private const uint DIG_OUT_FORCE_OVR = 0x00800000;
+    private const uint DIG_OUT_FORCE_OEV = 0x00400000;
+    // The A/D inputs of a CM follow its eight thermocouples in the AI numbering.
+    private const int DAC080805OFFSET = 8;
+
+    /// <summary>
+    /// Device and channel counts of the T-Bus.
+    /// </summary>
+    private static class MaxBoards
+    {
+        public const int CM_BOARD_MAX = 4;
+        public const int TA_BOARD_MAX = 4;
+        public const int CM_CHAN_MAX = 8;
+        public const int TC_CHANNEL_MAX = 8;
+        public const int CMX_CHANNEL_MAX = 4;
+        public const int TIP_CHANNEL_MAX = 8;
+    }
+
+    /// <summary>
+    /// Control channel numbers.
+    /// </summary>
+    private static class CTLNUM
+    {
+        public const byte TEMP = 0;
+    }
+
     /// <summary>
     /// Derives the humidity cooling coil throttle from control channel 1 and stores it negated in
     /// channel 7.

@@ -63,4 +63,12 @@ namespace GarsaRex
         ENDMARKER=255
     };
 
+    /// <summary>
+    /// Analog input setup as the logger sees it: none marks an input with no type.
+    /// </summary>
+    public enum AIcalsetup : byte
+    {
+        none = 0
+    }
+
 }

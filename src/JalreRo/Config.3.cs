@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 
-using TOTRAN;
-using SysLibInitNameSpace;
 
 
 
@@ -219,10 +217,10 @@ namespace JalreRo
             {
                 m_DelayedStart.bDelay = false;
                 string sLog;
-                string sProfile = m_strRunningProgName;
-                int pos = sProfile.LastIndexOf('\\');
-                sProfile = sProfile.Substring(pos + 1);
-                sLog = string.Format(" {0:S}: {1:S}", Lang.GetString("IDS_PROFILE"), sProfile);
+                string sName = m_strRunningProgName;
+                int nPos = sName.LastIndexOf('\\');
+                sName = sName.Substring(nPos + 1);
+                sLog = string.Format(" {0:S}: {1:S}", Lang.GetString("IDS_PROFILE"), sName);
 
                 ActivityLog.Add(Lang.GetString("IDS_CANCEL_DELAY") + sLog, ACT_CATEGORY.STOP);
                 m_Mode = RUNMODE.STOP;

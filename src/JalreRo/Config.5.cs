@@ -944,7 +944,7 @@ namespace JalreRo
 
 			// The humidity ratio setpoint comes from this channel's setpoint together with the
 			// setpoint of the channel returned by GetAIRefPV.
-			CalcHumSPInfo( GetSP( ch ), GetSP( GetAIRefPV( ch ) ), ref hum, ref humTolerance );
+			CalcHumSPInfo( GetSP( ch ), GetSP( GetAIRefPV( ch ) ), out hum, out humTolerance );
 
 			SetHumRatSP( ch, hum );
 			m_fHumRatTolerance[ ch ] = humTolerance;

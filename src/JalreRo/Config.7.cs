@@ -890,6 +890,12 @@ namespace JalreRo
             return FormatData(channel, dataType, 0, extra, true);
         }
 
+        public String FormatData(byte channel, FORMAT dataType, float value)
+        {
+            // The caller's value is formatted with parameter group 0.
+            return FormatData(channel, dataType, value, 0, false);
+        }
+
         /// <summary>
         /// format the selected sensor data and return it as a String.  Sensor data will NOT be read 
         /// from the ram and can be passed in.

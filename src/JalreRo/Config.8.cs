@@ -324,12 +324,14 @@ namespace JalreRo
                   string dirFilter = "Data";
 
                   FileSystemScanner scanner = new FileSystemScanner(fileFilter, dirFilter);
-                  int nFiles = scanner.Scan(DataPath, true);
+                  int nFiles = 0;
+                  scanner.ProcessFile = (sender, e) => nFiles++;
+                  scanner.Scan(DataPath, true);
                   ((IProgressCallback)cb).Begin(0, nFiles);
 
                   FastZipEvents events = new FastZipEvents();
-                  events.ProcessDirectory = new ProcessDirectoryDelegate(cb.DirectoryProcessed);
-                  events.ProcessFile = new ProcessFileDelegate(cb.FileProcessed);
+                  events.ProcessDirectory += cb.DirectoryProcessed;
+                  events.ProcessFile = new ProcessFileHandler(cb.FileProcessed);
 
                   FastZip zip = new FastZip(events);
                   zip.CreateEmptyDirectories = true;
@@ -396,12 +398,14 @@ namespace JalreRo
                         string dirFilter = "Data|Log Files|User|Activity|Factory";
 
                         FileSystemScanner scanner = new FileSystemScanner(fileFilter, dirFilter);
-                        int nFiles = scanner.Scan(m_strRootDir, true);
+                        int nFiles = 0;
+                        scanner.ProcessFile = (sender, e) => nFiles++;
+                        scanner.Scan(m_strRootDir, true);
                         ((IProgressCallback)cb).Begin(0, nFiles);
 
                         FastZipEvents events = new FastZipEvents();
-                        events.ProcessDirectory = new ProcessDirectoryDelegate(cb.DirectoryProcessed);
-                        events.ProcessFile = new ProcessFileDelegate(cb.FileProcessed);
+                        events.ProcessDirectory += cb.DirectoryProcessed;
+                        events.ProcessFile = new ProcessFileHandler(cb.FileProcessed);
 
                         FastZip zip = new FastZip(events);
                         zip.CreateEmptyDirectories = true;
@@ -545,11 +549,12 @@ namespace JalreRo
                   try
                   {
                         FastZipEvents events = new FastZipEvents();
-                        events.ProcessDirectory = new ProcessDirectoryDelegate(settings.callback.DirectoryProcessed);
-                        events.ProcessFile = new ProcessFileDelegate(settings.callback.FileProcessed);
+                        events.ProcessDirectory += settings.callback.DirectoryProcessed;
+                        events.ProcessFile = new ProcessFileHandler(settings.callback.FileProcessed);
 
                         FastZip zip = new FastZip(events);
-                        int nEntries = zip.GetNumEntries(settings.m_strBackupFilePath, "");
+                        int nEntries;
+                        using (ZipFile zipFile = new ZipFile(settings.m_strBackupFilePath)) nEntries = (int)zipFile.Count;
                         ((IProgressCallback)settings.callback).Begin(0, nEntries);
                         zip.ExtractZip(settings.m_strBackupFilePath, m_strRootDir, "");
 
@@ -629,12 +634,14 @@ namespace JalreRo
                         }
 
                         FileSystemScanner scanner = new FileSystemScanner(fileFilter, dirFilter);
-                        int nFiles = scanner.Scan(m_strRootDir, true);
+                        int nFiles = 0;
+                        scanner.ProcessFile = (sender, e) => nFiles++;
+                        scanner.Scan(m_strRootDir, true);
                         ((IProgressCallback)settings.callback).Begin(0, nFiles);
 
                         FastZipEvents events = new FastZipEvents();
-                        events.ProcessDirectory = new ProcessDirectoryDelegate(settings.callback.DirectoryProcessed);
-                        events.ProcessFile = new ProcessFileDelegate(settings.callback.FileProcessed);
+                        events.ProcessDirectory += settings.callback.DirectoryProcessed;
+                        events.ProcessFile = new ProcessFileHandler(settings.callback.FileProcessed);
 
                         FastZip zip = new FastZip(events);
                         zip.CreateEmptyDirectories = true;
@@ -660,8 +667,8 @@ namespace JalreRo
                               return;
                         }
 
-                        zip.CreateBackup(settings.m_strBackupFilePath, m_strRootDir, true, fileFilter, dirFilter,
-                              settings.m_bCustomDates, settings.m_StartDate, settings.m_EndDate);
+                        zip.CreateZip(settings.m_strBackupFilePath, m_strRootDir, true,
+                              settings.m_bCustomDates ? new ExtendedPathFilter(fileFilter, settings.m_StartDate, settings.m_EndDate) : new PathFilter(fileFilter), new PathFilter(dirFilter));
                         settings.callback.End();
                   }
                   catch (Exception ex)

@@ -1096,5 +1096,63 @@ namespace JalreRo
 		}
 
 		private int ticker = 0;
+
+		/// <summary>
+		/// Analog input type whose input below 8 is read as raw tip data (the transducer type).
+		/// </summary>
+		public enum PID_TYPES
+		{
+			CSCPID_TIP = 13
+		}
+
+		/// <summary>
+		/// Process variable slots; 4..7 are the internal channels.
+		/// </summary>
+		public enum PV
+		{
+			INTERNAL_HUM = 5
+		}
+
+		/// <summary>
+		/// Thermocouple inputs of a refrigeration system's CM.
+		/// </summary>
+		public enum TS
+		{
+			HSSUCT = 4,
+			HSDISCH = 5,
+			LSSUCT = 6,
+			LSDISCH = 7
+		}
+
+		public enum REFRIG_TEMP_STATUS
+		{
+			NONE = 0
+		}
+
+		public enum SCROLL_CK
+		{
+			NONE = 0
+		}
+
+		public enum UNITS
+		{
+			NONE,
+			TEMPERATURE,
+			HUMIDITY
+		}
+
+		/// <summary>
+		/// PTC state: status 3 keeps PTC off in manual mode; m_ptcEnabled gates it in program mode.
+		/// </summary>
+		public byte m_ptcStatus;
+		public bool m_ptcEnabled = true;
+
+		/// <summary>
+		/// A monitor is valid when its analog input (12 above it) has a type.
+		/// </summary>
+		public bool GetMONValid(int mon)
+		{
+			return m_AIConfig[mon + 12].nType != 0;
+		}
 	}
 }

@@ -20,6 +20,12 @@ namespace WizardBase {
   }
 
   /// <summary>
+  /// The arguments of the ShowStep event, raised each time a step is shown.
+  /// </summary>
+  public class ShowStepEventArgs : EventArgs {
+  }
+
+  /// <summary>
   /// The event handler delegate for the ShowStep event.
   /// The methods created to handle this event should have the appropriate signature.
   /// For example, the following method will simply display a message box:

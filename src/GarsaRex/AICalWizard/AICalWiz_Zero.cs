@@ -284,11 +284,11 @@ namespace GarsaRex.AICalWizard
             AICalWizard wizard = ((AICalWizard)this.Wizard);
             JalreRo.AI_CAL_TYPES type = wizard.m_JalreRo.m_CalData.type;
 
-            if (wizard.m_WizardType == AI_CALWIZ_TYPE.Configuration)
+            if (wizard.m_WizardType == AI_CALWIZ_TYPE.Config)
             {
                 // Back goes to the selection step that matches the wizard mode and calibration
                 // type.
-                this.PreviousStep = wizard.m_CfgCalType == AI_CFGCAL_TYPE.Thermocouple ? "AICalWiz_TCSelect" : "AICalWiz_AISelect";
+                this.PreviousStep = wizard.m_CfgCalType == AI_CFGCAL_INPUTTYPE.Thermocouple ? "AICalWiz_TCSelect" : "AICalWiz_AISelect";
             }
             else if (wizard.m_WizardType == AI_CALWIZ_TYPE.ProcVar)
             {

@@ -13,7 +13,7 @@ namespace GarsaRex.Controls
 
     public enum SB_STYLE
     {
-        Classic, Bitmap
+        Windows, Bitmap
     };
 
     public enum SB_ALERT

@@ -82,6 +82,7 @@ namespace GarsaRex.FileBrowser
     /// </summary>
     public enum ResourceUsage
     {
+        NONE = 0,
         RESOURCEUSAGE_CONNECTABLE = 1,
         RESOURCEUSAGE_CONTAINER = 2,
         RESOURCEUSAGE_NOLOCALDEVICE = 4,
@@ -91,6 +92,63 @@ namespace GarsaRex.FileBrowser
         /// RESOURCEUSAGE_ALL is 19 = 1 | 2 | 16. It leaves out NOLOCALDEVICE (4) and SIBLING (8).
         /// </summary>
         RESOURCEUSAGE_ALL = 19,
+    }
+    #endregion
+
+    #region ResourceDisplayType Enumeration
+    /// <summary>
+    /// How a network resource is shown (the Windows RESOURCEDISPLAYTYPE constants)
+    /// </summary>
+    public enum ResourceDisplayType
+    {
+        RESOURCEDISPLAYTYPE_DOMAIN = 1,
+        RESOURCEDISPLAYTYPE_SERVER = 2,
+        RESOURCEDISPLAYTYPE_SHARE = 3,
+        RESOURCEDISPLAYTYPE_NETWORK = 6
+    }
+    #endregion
+
+    #region ErrorCodes Enumeration
+    /// <summary>
+    /// Results of the network calls (the Windows error codes)
+    /// </summary>
+    public enum ErrorCodes
+    {
+        NO_ERROR = 0,
+        ERROR_ACCESS_DENIED = 5,
+        ERROR_NO_MORE_ITEMS = 259
+    }
+    #endregion
+
+    #region SECURITY_LEVEL Enumeration
+    /// <summary>
+    /// Access levels the browser compares with Config.m_AccessLevel
+    /// </summary>
+    public enum SECURITY_LEVEL : byte
+    {
+        FACTORY_WORKER,
+        SI_ENGINEER
+    }
+    #endregion
+
+    #region Images Enumeration
+    /// <summary>
+    /// Indexes into the browser's icon list, in the order InitImageList adds the icons
+    /// </summary>
+    public enum Images
+    {
+        FOLDER,
+        FILETYPE_IMAGE,
+        FILETYPE_CSV,
+        FILETYPE_UNKNOWN,
+        FILETYPE_PACK,
+        FILETYPE_BACKUP,
+        FILETYPE_GRAPH_SETTINGS,
+        NETWORK_WORKGROUP,
+        NETWORK_COMPUTER,
+        NETWORK_FOLDER,
+        NETWORK_PRINTER,
+        NETWORK_PROVIDER
     }
     #endregion
 }

@@ -59,12 +59,12 @@ namespace GarsaRex.ThermAlarms.TACalWizard
 
 			// Only the message for the selected alarm type is shown. Any other type leaves both
 			// message labels and the input hidden.
-			lblTempAlarmMsg.Visible		= (wiz.m_iSelAlarmType == TACalWizard.ENUM_ALARM_TYPE.TEMPERATURE ? true: false);
-			lblAnalogAlarmMsg.Visible	= (wiz.m_iSelAlarmType == TACalWizard.ENUM_ALARM_TYPE.ANALOG ? true: false);
+			lblTempAlarmMsg.Visible		= (wiz.m_iSelAlarmType == (int)TACalWizard.ENUM_ALARM_TYPE.TEMPERATURE ? true: false);
+			lblAnalogAlarmMsg.Visible	= (wiz.m_iSelAlarmType == (int)TACalWizard.ENUM_ALARM_TYPE.ANALOG ? true: false);
 			// The input label and box exist only for analog alarms, because temperature
 			// calibration uses a fixed calibrator point.
-			lblInput.Visible			= (wiz.m_iSelAlarmType == TACalWizard.ENUM_ALARM_TYPE.ANALOG ? true: false);
-			textInput.Visible			= (wiz.m_iSelAlarmType == TACalWizard.ENUM_ALARM_TYPE.ANALOG ? true: false);
+			lblInput.Visible			= (wiz.m_iSelAlarmType == (int)TACalWizard.ENUM_ALARM_TYPE.ANALOG ? true: false);
+			textInput.Visible			= (wiz.m_iSelAlarmType == (int)TACalWizard.ENUM_ALARM_TYPE.ANALOG ? true: false);
 		}
 
 		/// <summary>
@@ -155,6 +155,7 @@ namespace GarsaRex.ThermAlarms.TACalWizard
             this.textInput.Size = new System.Drawing.Size(62, 23);
             this.textInput.TabIndex = 9;
             this.textInput.Text = "textBox1";
+            this.textInput.GotFocus += new System.EventHandler(this.GotFocus_Text);
             // 
             // lblInput
             // 
