@@ -81,7 +81,6 @@ public class CMInterface : TBusCom
     private const byte TA_BOOT_DATA = 33;
 
     // Hardware kinds reported in the version reply
-    private const byte HW_CM = 0;
     private const byte HW_CMX = 1;
     private const byte HW_CM2 = 2;
     private const byte HW_CM2_BOOT = 3;
@@ -140,7 +139,7 @@ public class CMInterface : TBusCom
         return rx;
     }
 
-    private bool Send(byte dev, byte cmd, params byte[] data)
+    private bool Command(byte dev, byte cmd, params byte[] data)
     {
         return Query(dev, cmd, 0, data) != null;
     }
@@ -230,7 +229,7 @@ public class CMInterface : TBusCom
         for (byte i = 0; i < 4; i++)
         {
             bool bWasThere = m_bCM[i];
-            m_bCM[i] = Send(i, CM_PING);
+            m_bCM[i] = Command(i, CM_PING);
             if (m_bCM[i])
             {
                 string strVer = "";
@@ -241,7 +240,7 @@ public class CMInterface : TBusCom
             }
 
             bWasThere = m_bTA[i];
-            m_bTA[i] = Send(TA(i), TA_PING);
+            m_bTA[i] = Command(TA(i), TA_PING);
             if (m_bTA[i])
             {
                 byte[] rx = Query(TA(i), TA_GET_VERSION, 3);
@@ -313,7 +312,7 @@ public class CMInterface : TBusCom
     /// </summary>
     public bool ResetCM(byte cm, bool bClearConfig)
     {
-        if (!Send(cm, CM_RESET, (byte)(bClearConfig ? 1 : 0)))
+        if (!Command(cm, CM_RESET, (byte)(bClearConfig ? 1 : 0)))
             return false;
         m_chCMHardware[cm] = HW_CM2_BOOT;
         return true;
@@ -321,7 +320,7 @@ public class CMInterface : TBusCom
 
     public bool ResetTA(byte ta)
     {
-        return Send(TA(ta), TA_RESET);
+        return Command(TA(ta), TA_RESET);
     }
 
     /// <summary>
@@ -352,7 +351,7 @@ public class CMInterface : TBusCom
             {
                 byte[] data = new byte[BOOT_BLOCK];
                 Array.Copy(image, block * BOOT_BLOCK, data, 0, Math.Min(BOOT_BLOCK, image.Length - block * BOOT_BLOCK));
-                if (!(bTA ? Send(TA(i), TA_BOOT_DATA, Cat(B16(block), data)) : Send(i, CM_BOOT_DATA, Cat(B16(block), data))))
+                if (!(bTA ? Command(TA(i), TA_BOOT_DATA, Cat(B16(block), data)) : Command(i, CM_BOOT_DATA, Cat(B16(block), data))))
                 {
                     failed++;
                     break;
@@ -374,37 +373,37 @@ public class CMInterface : TBusCom
     /// </summary>
     public bool SetThrottle(byte cm, byte chan, float throttle)
     {
-        return Send(cm, CM_SET_THROTTLE, Cat(new byte[] { chan }, B16(ConvertToX256(throttle))));
+        return Command(cm, CM_SET_THROTTLE, Cat(new byte[] { chan }, B16(ConvertToX256(throttle))));
     }
 
     public bool SetAnalogOutDemands(byte cm, ushort demand1, ushort demand2)
     {
-        return Send(cm, CM_SET_AO_DEMANDS, Cat(B16(demand1), B16(demand2)));
+        return Command(cm, CM_SET_AO_DEMANDS, Cat(B16(demand1), B16(demand2)));
     }
 
     public bool SetAlarmData(byte cm, byte chan, byte status)
     {
-        return Send(cm, CM_SET_ALARM_DATA, chan, status);
+        return Command(cm, CM_SET_ALARM_DATA, chan, status);
     }
 
     public bool SetAuxOutputs(byte cm, byte aux1, byte aux2)
     {
-        return Send(cm, CM_SET_AUX_OUTPUTS, aux1, aux2);
+        return Command(cm, CM_SET_AUX_OUTPUTS, aux1, aux2);
     }
 
     public bool SetSystemEvents(byte cm, byte[] events)
     {
-        return Send(cm, CM_SET_SYS_EVENTS, events[0], events[1]);
+        return Command(cm, CM_SET_SYS_EVENTS, events[0], events[1]);
     }
 
     public bool SetSystemEnable(byte cm, byte[] enables)
     {
-        return Send(cm, CM_SET_SYS_ENABLE, enables[0], enables[1]);
+        return Command(cm, CM_SET_SYS_ENABLE, enables[0], enables[1]);
     }
 
     public bool SetRelay(byte cm, bool bOn)
     {
-        return Send(cm, CM_SET_RELAY, (byte)(bOn ? 1 : 0));
+        return Command(cm, CM_SET_RELAY, (byte)(bOn ? 1 : 0));
     }
 
     public bool GetOutputConfig(byte cm, int output, ref uint config)
@@ -418,17 +417,17 @@ public class CMInterface : TBusCom
 
     public bool SetOutputConfig(byte cm, int output, uint config)
     {
-        return Send(cm, CM_SET_OUTPUT_CONFIG, Cat(new byte[] { (byte)output }, B32(config)));
+        return Command(cm, CM_SET_OUTPUT_CONFIG, Cat(new byte[] { (byte)output }, B32(config)));
     }
 
     public bool OverrideOutput(byte cm, int output, bool bOn)
     {
-        return Send(cm, CM_OVERRIDE_OUTPUT, (byte)output, (byte)(bOn ? 1 : 0));
+        return Command(cm, CM_OVERRIDE_OUTPUT, (byte)output, (byte)(bOn ? 1 : 0));
     }
 
     public bool CancelOverride(byte cm, int output)
     {
-        return Send(cm, CM_CANCEL_OVERRIDE, (byte)output);
+        return Command(cm, CM_CANCEL_OVERRIDE, (byte)output);
     }
 
     /// <summary>
@@ -464,7 +463,7 @@ public class CMInterface : TBusCom
 
     public bool SetAnalogOutConfig(byte cm, byte type1, byte type2)
     {
-        return Send(cm, CM_SET_AO_CONFIG, type1, type2);
+        return Command(cm, CM_SET_AO_CONFIG, type1, type2);
     }
 
     #endregion
@@ -517,7 +516,7 @@ public class CMInterface : TBusCom
 
     public bool SetInputConfig(byte cm, byte config)
     {
-        return Send(cm, CM_SET_INPUT_CONFIG, config);
+        return Command(cm, CM_SET_INPUT_CONFIG, config);
     }
 
     public bool GetTCInputConfig(byte cm, byte input, ref byte type)
@@ -531,7 +530,7 @@ public class CMInterface : TBusCom
 
     public bool SetTCInputConfig(byte cm, byte input, byte type)
     {
-        return Send(cm, CM_SET_TC_CONFIG, input, type);
+        return Command(cm, CM_SET_TC_CONFIG, input, type);
     }
 
     public bool GetAnalogInputConfig(byte cm, byte input, ref byte type, ref short low, ref short high)
@@ -547,7 +546,7 @@ public class CMInterface : TBusCom
 
     public bool SetAnalogInputConfig(byte cm, byte input, byte type, short low, short high)
     {
-        return Send(cm, CM_SET_AI_CONFIG, Cat(new byte[] { input, type }, B16(low), B16(high)));
+        return Command(cm, CM_SET_AI_CONFIG, Cat(new byte[] { input, type }, B16(low), B16(high)));
     }
 
     /// <summary>
@@ -573,7 +572,7 @@ public class CMInterface : TBusCom
     /// </summary>
     public bool SetCalibrationStatus(byte cm, byte tc, byte ain)
     {
-        return Send(cm, CM_SET_CAL_STATUS, tc, ain);
+        return Command(cm, CM_SET_CAL_STATUS, tc, ain);
     }
 
     /// <summary>
@@ -581,7 +580,7 @@ public class CMInterface : TBusCom
     /// </summary>
     public bool CalibrateTC_RTD(byte cm, byte point, float temp)
     {
-        return Send(cm, CM_CAL_TC_RTD, Cat(new byte[] { point }, X24(temp)));
+        return Command(cm, CM_CAL_TC_RTD, Cat(new byte[] { point }, X24(temp)));
     }
 
     public bool CalibrateAnalogIn(byte cm, byte point, ref int counts)
@@ -595,12 +594,12 @@ public class CMInterface : TBusCom
 
     public bool CalibrateVFConverter(byte cm)
     {
-        return Send(cm, CM_CAL_VF_CONVERTER);
+        return Command(cm, CM_CAL_VF_CONVERTER);
     }
 
     public bool SetAnalogOutputCal(byte cm, byte point)
     {
-        return Send(cm, CM_SET_AO_CAL, point);
+        return Command(cm, CM_SET_AO_CAL, point);
     }
 
     #endregion
@@ -643,7 +642,7 @@ public class CMInterface : TBusCom
 
     public bool TASetConfig(byte ta, byte deg, byte beep, byte muteTime, byte warningBand, byte nuisanceTime, byte resetMode)
     {
-        return Send(TA(ta), TA_SET_CONFIG, deg, beep, muteTime, warningBand, nuisanceTime, resetMode);
+        return Command(TA(ta), TA_SET_CONFIG, deg, beep, muteTime, warningBand, nuisanceTime, resetMode);
     }
 
     public bool TAGetLimits(byte ta, ref int high, ref int low)
@@ -658,7 +657,7 @@ public class CMInterface : TBusCom
 
     public bool TASetLimits(byte ta, int high, int low)
     {
-        return Send(TA(ta), TA_SET_LIMITS, Cat(B16(high), B16(low)));
+        return Command(TA(ta), TA_SET_LIMITS, Cat(B16(high), B16(low)));
     }
 
     public bool TAGetTemperature(byte ta, ref int temp)
@@ -693,17 +692,17 @@ public class CMInterface : TBusCom
     /// </summary>
     public bool TACalibration(byte ta, bool bSpan)
     {
-        return Send(TA(ta), TA_CALIBRATE, (byte)(bSpan ? 1 : 0));
+        return Command(TA(ta), TA_CALIBRATE, (byte)(bSpan ? 1 : 0));
     }
 
     public bool TAInitEEPROM(byte ta)
     {
-        return Send(TA(ta), TA_INIT_EEPROM);
+        return Command(TA(ta), TA_INIT_EEPROM);
     }
 
     public bool TASetMuteResetStatus(byte ta, byte mute, byte reset)
     {
-        return Send(TA(ta), TA_SET_MUTE_RESET, mute, reset);
+        return Command(TA(ta), TA_SET_MUTE_RESET, mute, reset);
     }
 
     public bool TAGetAnalogVal(byte ta, ref float value, bool bIgnoreAlarms)
@@ -754,7 +753,7 @@ public class CMInterface : TBusCom
 
     public bool TASetAnalogLimits(byte ta, float high, float low)
     {
-        return Send(TA(ta), TA_SET_ANALOG_LIMITS, Cat(X24(high), X24(low)));
+        return Command(TA(ta), TA_SET_ANALOG_LIMITS, Cat(X24(high), X24(low)));
     }
 
     public bool TAGetAnalogSetup(byte ta, ref float warnBand, ref byte alarmDelay)
@@ -769,7 +768,7 @@ public class CMInterface : TBusCom
 
     public bool TASetAnalogSetup(byte ta, float warnBand, byte alarmDelay)
     {
-        return Send(TA(ta), TA_SET_ANALOG_SETUP, Cat(X24(warnBand), new byte[] { alarmDelay }));
+        return Command(TA(ta), TA_SET_ANALOG_SETUP, Cat(X24(warnBand), new byte[] { alarmDelay }));
     }
 
     public bool TAGetAlarmConfig(byte ta, ref byte config)
@@ -783,7 +782,7 @@ public class CMInterface : TBusCom
 
     public bool TASetAlarmConfig(byte ta, byte config)
     {
-        return Send(TA(ta), TA_SET_ALARM_CONFIG, config);
+        return Command(TA(ta), TA_SET_ALARM_CONFIG, config);
     }
 
     /// <summary>
@@ -805,7 +804,7 @@ public class CMInterface : TBusCom
     {
         byte[] text = new byte[UNITS_LEN];
         System.Text.Encoding.ASCII.GetBytes(units ?? "", 0, Math.Min(UNITS_LEN, (units ?? "").Length), text, 0);
-        return Send(TA(ta), TA_SET_ANALOG_CONFIG, Cat(new byte[] { type }, text, X24(low), X24(high)));
+        return Command(TA(ta), TA_SET_ANALOG_CONFIG, Cat(new byte[] { type }, text, X24(low), X24(high)));
     }
 
     public bool TAGetFuncBrdID(byte ta, ref byte id)
@@ -829,7 +828,7 @@ public class CMInterface : TBusCom
 
     public bool TASetVibSetup(byte ta, float accelSens, byte maxFreq)
     {
-        return Send(TA(ta), TA_SET_VIB_SETUP, Cat(X24(accelSens), new byte[] { maxFreq }));
+        return Command(TA(ta), TA_SET_VIB_SETUP, Cat(X24(accelSens), new byte[] { maxFreq }));
     }
 
     /// <summary>
@@ -837,7 +836,7 @@ public class CMInterface : TBusCom
     /// </summary>
     public bool TAAnalogCal(byte ta, byte action, float value)
     {
-        return Send(TA(ta), TA_ANALOG_CAL, Cat(new byte[] { action }, X24(value)));
+        return Command(TA(ta), TA_ANALOG_CAL, Cat(new byte[] { action }, X24(value)));
     }
 
     #endregion

@@ -103,12 +103,13 @@ namespace GarsaRex
 			{
 				if (tbus.m_bTA[i])
 				{
-					entry.AddData((LOG_TYPE.TATEMP1 + i), 
+					// The TATEMP and TAANALOG types alternate per board, so board i's are 2 * i on.
+					entry.AddData((LOG_TYPE.TATEMP1 + (byte)(2 * i)), 
 						BitConverter.GetBytes(m_JalreRo.m_nTATemp[i]));
 					// The analog value is logged only for TA versions of 256 or more.
 					if (tbus.m_TAVersion[i] >= 256)
 					{
-						entry.AddData((LOG_TYPE.TAANALOG1 + i), 
+						entry.AddData((LOG_TYPE.TAANALOG1 + (byte)(2 * i)), 
 							BitConverter.GetBytes(m_JalreRo.m_fAAVal[i]));
 					} // if
 				} // if

@@ -60,7 +60,22 @@ namespace GarsaRex
         /// collides with a real type as more are added.
         /// </summary>
         NUMBER,
-        ENDMARKER=255
+        ENDMARKER=255,
+
+        // Names under which the logger, the graph and its cache ask for the records above
+        BUS1 = XDCR1,
+        BUS4 = XDCR4,
+        REFRIGERATION = XDCR1,
+        PV = MAINPV,
+        SP = MAINSP,
+        TH = MAINTHROT,
+        IC_PV = INTERNALPV,
+        IC_SP = INTERNALSP,
+        IC_TH = INTERNALTHROT,
+        MON = MONITORS,
+        TA = TATEMP1,
+        HISTORY_PV = MAINPV,
+        HISTORY_SP = MAINSP
     };
 
     /// <summary>

@@ -1,5 +1,6 @@
 using GarsaRex.Globalization;
 using WizardBase;
+using JalreRo;
 
 namespace GarsaRex.Programming.ProgramWizard
 {
