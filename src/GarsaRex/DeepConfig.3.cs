@@ -206,7 +206,7 @@ namespace GarsaRex
 	
 			for (i=0;i<comboAOVariable.Count;i++)
 			{
-				bEnabled = (comboAOVariable[i].SelectedIndex != 0 && m_JalreRo.m_AccessLevel >= UserAccess.TECH);
+				bEnabled = (comboAOVariable[i].SelectedIndex != 0 && m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.TECH);
 				comboAOChannel[i].Enabled = bEnabled;
 				comboAOSignalType[i].Enabled = bEnabled;
 				textAOAvgFactor[i].Enabled = bEnabled;
@@ -220,7 +220,7 @@ namespace GarsaRex
 			int i;
 			bool	bEnabled;
 	
-			bEnabled = (m_JalreRo.m_AccessLevel >= UserAccess.TECH);
+			bEnabled = (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.TECH);
 			for (i=0;i<comboAOVariable.Count;i++)
 			{
 				comboAOChannel[i].Enabled = bEnabled;
@@ -479,7 +479,7 @@ namespace GarsaRex
 			int i;
 			bool	Enabled;
 		
-			Enabled = (m_JalreRo.m_AccessLevel >= UserAccess.TECH);
+			Enabled = (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.TECH);
 			for (i=0;i<do_comboType.Count;i++)
 			{
 				do_comboType[i].Enabled = Enabled;

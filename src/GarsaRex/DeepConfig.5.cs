@@ -48,7 +48,7 @@ namespace GarsaRex
             ai_bLoading = false;
 
             // Below configuration access the Enabled states are left unchanged.
-            if (m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION)
+            if (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY)
             {
                 ai_comboAvgFactor[ch].Enabled = true;
                 ai_comboCtrlMode[ch].Enabled = m_nChCategory == 0 ? true : false;
@@ -107,7 +107,7 @@ namespace GarsaRex
                 ai_textSigHigh[ch].Text = "256";
             }
 
-            if (m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION)
+            if (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY)
             {
                 ai_comboAvgFactor[ch].Enabled = ai_comboType[ch].SelectedIndex != (int)AI_TYPES.AI_CDALTEMP;
                 ai_comboCtrlMode[ch].Enabled = m_nChCategory == 0 ? true : false;
@@ -168,7 +168,7 @@ namespace GarsaRex
                 ai_bLoading = false;
             }
 
-            if (m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION)
+            if (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY)
             {
                 ai_comboAvgFactor[ch].Enabled = true;
                 ai_comboCtrlMode[ch].Enabled = m_nChCategory == 0 ? true : false;
@@ -230,7 +230,7 @@ namespace GarsaRex
             }
             ai_bLoading = false;
 
-            if (m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION)
+            if (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY)
             {
                 ai_comboAvgFactor[ch].Enabled = true;
                 ai_comboCtrlMode[ch].Enabled = m_nChCategory == 0 ? true : false;
@@ -287,7 +287,7 @@ namespace GarsaRex
                 ai_bLoading = false;
             }
 
-            if (m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION)
+            if (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY)
             {
                 ai_comboAvgFactor[ch].Enabled = true;
                 ai_comboCtrlMode[ch].Enabled = m_nChCategory == 0 ? true : false;
@@ -340,7 +340,7 @@ namespace GarsaRex
                 ai_bLoading = false;
             }
 
-            if (m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION)
+            if (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY)
             {
                 ai_comboAvgFactor[ch].Enabled = true;
                 ai_comboCtrlMode[ch].Enabled = m_nChCategory == 0 ? true : false;
@@ -689,7 +689,7 @@ namespace GarsaRex
         {
             // One access check drives every digital input control; below configuration level the
             // whole grid is read-only.
-            Boolean bEnabled = m_JalreRo.m_AccessLevel >= EnumAccessLevel.ACCESS_LEVEL_CONFIGURATION;
+            Boolean bEnabled = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY;
 
             for (int i = 0; i < di_comboType.Count; i++)
             {

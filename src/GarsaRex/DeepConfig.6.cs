@@ -433,7 +433,7 @@ namespace GarsaRex
     {
         // The refrigeration settings can be edited only at manufacturer access level or above.
         // Every control on the tab is disabled otherwise.
-        bool bEnable = m_JalreRo.m_AccessLevel >= AccessLevel.MANUFACTURER;
+        bool bEnable = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY;
         for (int i = 0; i < tabRFG.Controls.Count; i++)
         {
             tabRFG.Controls[i].Enabled = bEnable;

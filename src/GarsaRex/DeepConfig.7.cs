@@ -98,7 +98,7 @@ namespace GarsaRex
 		
 		private void SE_UpdateControls()
 		{
-			bool configEnable = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.Enums.AccessLevel.MANUFACTURING);
+			bool configEnable = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY);
 
 			// The setpoint tab has ten rows. Each row's inputs follow the channel kind, and every
 			// input is off below MANUFACTURING access.
@@ -385,7 +385,7 @@ namespace GarsaRex
 		}
 		private void PLC_UpdateControls ()
 		{
-			bool configEnable = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.Enums.AccessLevel.MANUFACTURING);
+			bool configEnable = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY);
 			// Every control on the tab is first enabled or disabled by access level, and the loop
 			// below then narrows that per row.
 			for (int i = 0; i < tabPLC.Controls.Count; i++)

@@ -362,7 +362,7 @@ namespace GarsaRex
 		{
 			// Only SERVICE access or higher may edit these boxes. The live PV and throttle boxes
 			// are not in this list, so their enabled state is left as the designer set it.
-			bool enable = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS.SERVICE);
+			bool enable = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.SERVICE);
 			
 			for(byte i = 0; i < 4; i++)
 			{

@@ -203,7 +203,7 @@ namespace GarsaRex
 		{
 			// Below factory access, every control on the tab is read-only. The TBus check button
 			// is re-enabled below.
-			bool bEnable = m_JalreRo.m_AccessLevel >= DbAccess.AccessLevel.FACTORY;
+			bool bEnable = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY;
 			for( int i=0; i<tabOPT.Controls.Count; i++ ) {
 				tabOPT.Controls[i].Enabled = bEnable;
 			}

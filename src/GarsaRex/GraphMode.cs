@@ -1000,7 +1000,7 @@ namespace GarsaRex {
 			m_SetupDlg.tabControl1.TabPages.Clear();
 			m_SetupDlg.tabControl1.TabPages.Add(m_SetupDlg.tabView);
 			m_SetupDlg.tabControl1.TabPages.Add(m_SetupDlg.tabControlSel);
-      if ((byte)m_TickLoop.m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS_LEVELS.integrator)
+      if ((byte)m_TickLoop.m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY)
 			  m_SetupDlg.tabControl1.TabPages.Add(m_SetupDlg.tabIntChannels);
 			if (bMonitorExist)
 				m_SetupDlg.tabControl1.TabPages.Add(m_SetupDlg.tabMonitorSel);
@@ -1093,7 +1093,7 @@ namespace GarsaRex {
 				for (i = 0; i < m_SetupDlg.m_icPanel.Count; i++) {
 				    // Below integrator access, every integrator channel selection is cleared even
 				    // if the file or an earlier session set it.
-				    if ((byte)m_TickLoop.m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS_LEVELS.integrator) {
+				    if ((byte)m_TickLoop.m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY) {
 					if (m_bICProcVar[i] != m_SetupDlg.m_icProcVar[i].Checked) {
 						m_bICProcVar[i] = m_SetupDlg.m_icProcVar[i].Checked;							
 						bReload = true;

@@ -1751,7 +1751,7 @@ namespace GarsaRex
         private void buRun_Click(object sender, System.EventArgs e)
         {
             // Assuming we can't even see the button to do this we're fine.
-            if (this.m_TickLoop.m_JalreRo.m_AccessLevel == ACCESS_LEVELS.OPERATOR)
+            if (this.m_TickLoop.m_JalreRo.m_AccessLevel == JalreRo.ACCESSLEVEL.LOCKED)
             {
                 return;
             }
@@ -1885,7 +1885,7 @@ namespace GarsaRex
         private void buHold_Click(object sender, System.EventArgs e)
         {
             // Assuming we can't even see the button to do this we're fine.
-            if (this.m_TickLoop.m_JalreRo.m_AccessLevel == ACCESS_LEVELS.OPERATOR)
+            if (this.m_TickLoop.m_JalreRo.m_AccessLevel == JalreRo.ACCESSLEVEL.LOCKED)
             {
                 return;
             }
@@ -1911,7 +1911,7 @@ namespace GarsaRex
         private void buStop_Click(object sender, System.EventArgs e)
         {
             // Assuming we can't even see the button to do this we're fine.
-            if (this.m_TickLoop.m_JalreRo.m_AccessLevel == ACCESS_LEVELS.OPERATOR)
+            if (this.m_TickLoop.m_JalreRo.m_AccessLevel == JalreRo.ACCESSLEVEL.LOCKED)
             {
                 return;
             }

@@ -1080,13 +1080,13 @@ namespace GarsaRex
 
         private void UpdateControls()
         {
-            listAux.Enabled = (m_JalreRo.m_AccessLevel >= RTParams.UNLOCKED);
-            listRefrig.Enabled = (m_JalreRo.m_AccessLevel >= RTParams.UNLOCKED);
-            listParamGroup.Enabled = (m_JalreRo.m_AccessLevel >= RTParams.UNLOCKED);
+            listAux.Enabled = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.UNLOCKED);
+            listRefrig.Enabled = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.UNLOCKED);
+            listParamGroup.Enabled = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.UNLOCKED);
 
             // Manual throttles need service access; when access drops, the check and all throttle
             // buttons are hidden, but EnableManThrotMode is not called here.
-            checkManThrot.Visible = (m_JalreRo.m_AccessLevel >= RTParams.SERVICE);
+            checkManThrot.Visible = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.SERVICE);
             if (checkManThrot.Visible == false)
             {
                 checkManThrot.Checked = false;
@@ -1147,7 +1147,7 @@ namespace GarsaRex
         {
             // On exit while the chamber is running, the screen's values are not written back, so
             // entries are discarded rather than changing a live run.
-            if ((m_JalreRo.GetRunMode() != RunMode.Off) && (exiting))
+            if ((m_JalreRo.GetRunMode() != RUNMODE.STOP) && (exiting))
             {
                 return;
             }
@@ -1236,7 +1236,7 @@ namespace GarsaRex
                 checkAltitude.Checked = false;
             }
 
-            bool userCanEdit = (m_JalreRo.m_AccessLevel >= RTParams.UNLOCKED);
+            bool userCanEdit = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.UNLOCKED);
 
             // Enabled states are computed after the conflict clearing above, so they see the
             // corrected check states.

@@ -52,10 +52,10 @@ namespace GarsaRex
             this.ShowTab(this.pageMonitorChans, (jalreRo.MonitorChanExists()) ? true : false);
             this.ShowTab(this.pageRefrigStatus, (jalreRo.RefrigSystemExists()) ? true : false);
             // The DRC page needs both DRC enabled and at least technician access.
-            this.ShowTab(this.pageDRC, (jalreRo.m_DRC.drcEnabled && (jalreRo.m_AccessLevel >= JalreRo.ACCESS.ACS_TECH)));
+            this.ShowTab(this.pageDRC, (jalreRo.m_DRC.drcEnabled && (jalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.TECH)));
             // A technician always sees bus diagnostics. Other users see them only when the average
             // exceeds 100 failures per hour.
-            this.ShowTab(this.pageTBusDiag, (pTBusDiag.nAvgFailPerHour > 100 || jalreRo.m_AccessLevel >= JalreRo.ACCESS.ACS_TECH));
+            this.ShowTab(this.pageTBusDiag, (pTBusDiag.nAvgFailPerHour > 100 || jalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.TECH));
 
             base.OnLoad();
         }

@@ -24,17 +24,17 @@ namespace GarsaRex
 		protected static class UserLevel
 		{
 			public const JalreRo.ACCESSLEVEL Advanced = JalreRo.ACCESSLEVEL.ACCESS_ADVANCED;
-			public const JalreRo.ACCESSLEVEL Supervisor = JalreRo.ACCESSLEVEL.ACCESS_ADVANCED;
+			public const JalreRo.ACCESSLEVEL Supervisor = JalreRo.ACCESSLEVEL.ADMIN;
 		}
 
 		/// <summary>
 		/// Bits of Config.GetRefrigTempStat: the discharge temperature limit of the high or the low
-		/// stage has tripped (TickLoop sets them as TEMPSTAT.HS and TEMPSTAT.LS).
+		/// stage has tripped.
 		/// </summary>
 		protected enum ALARMS : byte
 		{
-			HSRefrigLimitTripped = 0x01,
-			LSRefrigLimitTripped = 0x02
+			HSRefrigLimitTripped = JalreRo.TEMPSTAT.HS,
+			LSRefrigLimitTripped = JalreRo.TEMPSTAT.LS
 		}
 
 		public TabControlExtremePage(JalreRo.Config jalrero)

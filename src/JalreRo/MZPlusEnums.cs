@@ -67,6 +67,11 @@ namespace JalreRo
         CIRCULATOR = 11,
         HS_CPSR_FAULT = 18, 
         LS_CPSR_FAULT = 19,
+        // The pressure trips under the names the transducer checks use
+        HS_LOWPRESS = HS_LO_PSI,
+        HS_HIGHPRESS = HS_HI_PSI,
+        LS_LOWPRESS = LS_LO_PSI,
+        LS_HIGHPRESS = LS_HI_PSI,
         NUM_TRIP_CODES = 20,
         /// <summary>
         /// This value sits outside the 0..19 trip range, so it cannot be mistaken for a real trip.
@@ -132,6 +137,10 @@ namespace JalreRo
         WARN_PROGRAM_MODE = 9,
         WARN_LOW_WATER_RESERVOIR = 10,
         WARN_TRANSFER_FAULT = 11,
+        /// <summary>
+        /// Also a bit number of Config.m_MonitorWarning, so it is kept clear of the bits in use.
+        /// </summary>
+        WARN_AUX_MONITOR = 33,
         WARN_CIRC_FEEDBACK = 95,
         /// <summary>
         /// The open-input, low and high channel alarm codes each run in steps of one for channels
@@ -150,6 +159,11 @@ namespace JalreRo
         WARN_CH11_OPEN_INPUT = 119,
         WARN_CH12_OPEN_INPUT = 120,
         ERROR_CH1_LOW_ALARM = 121,
+        /// <summary>
+        /// MainForm.ShowSysMessage shows the codes from here up as errors, the lower ones as
+        /// warnings.
+        /// </summary>
+        IO_WATCHDOG = ERROR_CH1_LOW_ALARM,
         ERROR_CH2_LOW_ALARM = 122,
         ERROR_CH3_LOW_ALARM = 123,
         ERROR_CH4_LOW_ALARM = 124,
@@ -234,6 +248,12 @@ namespace JalreRo
         ERROR_XFER_JAM = 200,
         ERROR_TRANSFER_FAULT = 201,
         SERVICE_MSG1 = 209,
+        /// <summary>
+        /// Service message i is raised as SRV0 + i, and ShowSysMessage shows the codes from
+        /// COMM_SERIAL_2_ERROR up as service message (code - COMM_SERIAL_2_ERROR).
+        /// </summary>
+        SRV0 = SERVICE_MSG1,
+        COMM_SERIAL_2_ERROR = SERVICE_MSG1,
         SERVICE_MSG2 = 210,
         SERVICE_MSG3 = 211,
         SERVICE_MSG4 = 212,
@@ -242,6 +262,13 @@ namespace JalreRo
         SERVICE_MSG7 = 215,
         SERVICE_MSG8 = 216,
         ERROR_NO_TRIP = 224,
+        /// <summary>
+        /// Trip code n is raised as MONITORSTART + n. ShowSysMessage reads the codes from
+        /// TRIP_TEMPERATURE_MAXIMUM to TRIP_EXTERNAL_FLUID_LEVEL as trip messages 1 to 19, the
+        /// first eight as warnings.
+        /// </summary>
+        MONITORSTART = ERROR_NO_TRIP,
+        TRIP_TEMPERATURE_MAXIMUM = ERROR_HS_LOW_PSI_WARN,
         ERROR_HS_LOW_PSI_WARN = 225,     // Warnings/Alarms from CPSR Hot Alarm status
         ERROR_HS_HIGH_PSI_WARN = 226,    // Warnings/Alarms from CPSR Hot Alarm status
         ERROR_HS_DISCH_TEMP_WARN = 227,  // Warnings/Alarms from CPSR Hot Alarm status
@@ -261,6 +288,7 @@ namespace JalreRo
         ERROR_LS_DISCH_TEMP = 241,       // Cold Discharge Temp Trip
         ERROR_HS_FAULT = 242,            // Warnings/Alarms from CPSR Hot Fault status
         ERROR_LS_FAULT = 243,            // Warnings/Alarms from CPSR Cold Fault status
+        TRIP_EXTERNAL_FLUID_LEVEL = ERROR_LS_FAULT,
         /// <summary>
         /// NUM_ERRORS is one past the largest code (243). It is an upper bound, not a count of
         /// members, because the numbering has gaps.

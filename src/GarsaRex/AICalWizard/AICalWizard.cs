@@ -56,15 +56,18 @@ namespace GarsaRex.AICalWizard
             intro.StepTitle = Lang.GetString("AICalWiz_Intro_Title");
             intro.StepDescription = Lang.GetString("AICalWiz_Intro_Desc");
             if (type == AI_CALWIZ_TYPE.Config)
-                intro.NextStep = "AICalWiz_TCSelect";
+                intro.NextStep = "AICalWiz_Select";
             else if (type == AI_CALWIZ_TYPE.ProcVar)
                 intro.NextStep = "AICalWiz_PVSelect";
             else
                 intro.NextStep = "AICalWiz_MonSelect";
 
             AddStep("AICalWiz_Intro", intro);
+            AddStep("AICalWiz_Select", new AICalWiz_Select(Lang.GetString("AICalWiz_Select_Title"), Lang.GetString("AICalWiz_Select_Desc")));
+            AddStep("AICalWiz_PVSelect", new AICalWiz_PVSelect(Lang.GetString("AICalWiz_PVSelect_Title"), Lang.GetString("AICalWiz_PVSelect_Desc")));
             AddStep("AICalWiz_MonSelect", new AICalWiz_MonSelect(Lang.GetString("AICalWiz_MonSelect_Title"), Lang.GetString("AICalWiz_MonSelect_Desc")));
             AddStep("AICalWiz_TCSelect", new AICalWiz_TCSelect(Lang.GetString("AICalWiz_TCSelect_Title"), Lang.GetString("AICalWiz_TCSelect_Desc")));
+            AddStep("AICalWiz_AISelect", new AICalWiz_AISelect(Lang.GetString("AICalWiz_AISelect_Title"), Lang.GetString("AICalWiz_AISelect_Desc")));
             AddStep("AICalWiz_Zero", new AICalWiz_Zero(Lang.GetString("AICalWiz_Zero_Title"), Lang.GetString("AICalWiz_Zero_Desc")));
             AddStep("AICalWiz_ZeroWait", new AICalWiz_ZeroWait(Lang.GetString("AICalWiz_ZeroWait_Title"), Lang.GetString("AICalWiz_ZeroWait_Desc")));
             AddStep("AICalWiz_Span", new AICalWiz_Span(Lang.GetString("AICalWiz_Span_Title"), Lang.GetString("AICalWiz_Span_Desc")));
@@ -74,7 +77,8 @@ namespace GarsaRex.AICalWizard
 
         /// <summary>
         /// Puts the checked channels' inputs into calibration: one bit per input in the CM's
-        /// thermocouple (and RTD) mask or, for analog inputs, in its analog input mask.
+        /// thermocouple (and RTD) mask or, for analog inputs (the CM's inputs 8-11), in its analog
+        /// input mask.
         /// </summary>
         public void SendCalStat()
         {
@@ -88,7 +92,7 @@ namespace GarsaRex.AICalWizard
                 if (!m_bCalChan[i] || m_nCM[i] >= 4)
                     continue;
                 if (m_JalreRo.m_CalData.type == JalreRo.AI_CAL_TYPES.ANALOG_INPUT)
-                    m_JalreRo.m_CalData.ain_cal[m_nCM[i]] |= (byte)(1 << m_nInput[i]);
+                    m_JalreRo.m_CalData.ain_cal[m_nCM[i]] |= (byte)(1 << (m_nInput[i] - 8));
                 else
                     m_JalreRo.m_CalData.tc_cal[m_nCM[i]] |= (byte)(1 << m_nInput[i]);
             }

@@ -63,6 +63,7 @@ namespace GarsaRex.ComputerIO
 			if (comm_interface == COMM_INTERFACE.UDP)
 			{
 				m_Discovery.Start();
+				return m_Discovery.IsAlive;
 			}
 
 			int server = (int)comm_interface;
@@ -115,18 +116,18 @@ namespace GarsaRex.ComputerIO
 					break;
 				case COMM_INTERFACE.TCP:
 					((TCPComm)m_Servers[server].CommInterface).Port = m_JalreRo.m_CompIO.ipPort;
-					((TCPComm)m_Servers[server].CommInterface).Terminator = (char)m_JalreRo.m_CompIO.ipTerm;
-					((TCPComm)m_Servers[server].CommInterface).SendAck = (m_JalreRo.m_CompIO.ipSendAck==0)?false:true;
+					((TCPComm)m_Servers[server].CommInterface).Terminator = m_JalreRo.m_CompIO.ipTerm;
+					((TCPComm)m_Servers[server].CommInterface).SendAck = m_JalreRo.m_CompIO.ipSendAck;
 					((TCPComm)m_Servers[server].CommInterface).CmdCompatibility = m_JalreRo.m_nCmdCompat[(int)CommType.IP];
 					break;
 				case COMM_INTERFACE.RS232:
 					((RS232Comm)m_Servers[server].CommInterface).Port = m_JalreRo.m_strIOPort;
 					((RS232Comm)m_Servers[server].CommInterface).BaudRate = m_BaudRates[(int)m_JalreRo.m_CompIO.st232BaudRate];
-					((RS232Comm)m_Servers[server].CommInterface).ParityBits = (int)m_JalreRo.m_CompIO.bt232Parity;
+					((RS232Comm)m_Servers[server].CommInterface).ParityBits = m_JalreRo.m_CompIO.bt232Parity;
 					((RS232Comm)m_Servers[server].CommInterface).DataSize = (int)m_JalreRo.m_CompIO.bt232WordLength;
-					((RS232Comm)m_Servers[server].CommInterface).NumStopBits = (int)m_JalreRo.m_CompIO.bt232StopBits;
+					((RS232Comm)m_Servers[server].CommInterface).NumStopBits = m_JalreRo.m_CompIO.bt232StopBits;
 					((RS232Comm)m_Servers[server].CommInterface).Terminator = m_JalreRo.m_CompIO.st232Term;
-					((RS232Comm)m_Servers[server].CommInterface).SendAck = (m_JalreRo.m_CompIO.b232SendAck==0)?false:true;
+					((RS232Comm)m_Servers[server].CommInterface).SendAck = m_JalreRo.m_CompIO.b232SendAck;
 					((RS232Comm)m_Servers[server].CommInterface).CmdCompatibility = m_JalreRo.m_nCmdCompat[(int)CommType.RS232];
 					break;
 				// This cast is applied to every CM kind, so GPIBComm and RS485Comm must be
@@ -135,11 +136,11 @@ namespace GarsaRex.ComputerIO
 					((RS232Comm)m_Servers[server].CommInterface).Port = "COM2";
 					((RS232Comm)m_Servers[server].CommInterface).BaudRate = (m_JalreRo.m_CompIO.nCMInterface==(int)CM_INTERFACE.GPIB)?
 						19200: m_BaudRates[(int)m_JalreRo.m_CompIO.st232BaudRate2];
-					((RS232Comm)m_Servers[server].CommInterface).ParityBits = (int)m_JalreRo.m_CompIO.bt232Parity2;
+					((RS232Comm)m_Servers[server].CommInterface).ParityBits = m_JalreRo.m_CompIO.bt232Parity2;
 					((RS232Comm)m_Servers[server].CommInterface).DataSize = (int)m_JalreRo.m_CompIO.bt232WordLength2;
-					((RS232Comm)m_Servers[server].CommInterface).NumStopBits = (int)m_JalreRo.m_CompIO.bt232StopBits2;
+					((RS232Comm)m_Servers[server].CommInterface).NumStopBits = m_JalreRo.m_CompIO.bt232StopBits2;
 					((RS232Comm)m_Servers[server].CommInterface).Terminator = m_JalreRo.m_CompIO.st232Term2;
-					((RS232Comm)m_Servers[server].CommInterface).SendAck = (m_JalreRo.m_CompIO.b232SendAck2==0)?false:true;
+					((RS232Comm)m_Servers[server].CommInterface).SendAck = m_JalreRo.m_CompIO.b232SendAck2;
 					((RS232Comm)m_Servers[server].CommInterface).CmdCompatibility = m_JalreRo.m_nCmdCompat[(int)CommType.CM];
 
 					if (m_JalreRo.m_CompIO.nCMInterface == (int)CM_INTERFACE.RS485)
@@ -150,7 +151,7 @@ namespace GarsaRex.ComputerIO
 					else if (m_JalreRo.m_CompIO.nCMInterface == (int)CM_INTERFACE.GPIB)
 					{
 						((GPIBComm)m_Servers[server].CommInterface).Address = m_JalreRo.m_CompIO.gpibAddress;
-						((GPIBComm)m_Servers[server].CommInterface).SendEOI = (m_JalreRo.m_CompIO.gpibEOI==0)?false:true;
+						((GPIBComm)m_Servers[server].CommInterface).SendEOI = m_JalreRo.m_CompIO.gpibEOI;
 					}
 					break;
 			}
@@ -187,6 +188,10 @@ namespace GarsaRex.ComputerIO
 			if ((comm_interface == COMM_INTERFACE.UDP) && (m_Discovery.IsAlive))
 			{
 				m_Discovery.Kill();
+			}
+			if (comm_interface == COMM_INTERFACE.UDP)
+			{
+				return true;
 			}
 
 			if (m_bServerActive[(int)comm_interface])

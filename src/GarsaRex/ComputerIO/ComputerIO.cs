@@ -60,11 +60,32 @@ namespace GarsaRex.ComputerIO
         RS232,       // RS-232 serial port interface
         CM_IO,       // Internal interface through cmio.dll
         HTTP,        // HTTP socket interface
+        UDP,         // UDP discovery (no server slot in CIOManager's arrays)
         /// <summary>
         /// NUM_INTERFACES is the count of interfaces above it. It must stay last.
         /// </summary>
         NUM_INTERFACES
     };
+
+    /// <summary>
+    /// Hardware behind the CM_IO interface (CompIO.nCMInterface)
+    /// </summary>
+    public enum CM_INTERFACE
+    {
+        RS232,
+        GPIB,
+        RS485
+    }
+
+    /// <summary>
+    /// Index into Config.m_nCmdCompat and Config.m_nIOWatchDogTimeLeft
+    /// </summary>
+    public enum CommType
+    {
+        IP,
+        RS232,
+        CM
+    }
 
     /// <summary>
     /// Computer IO Error Types
@@ -146,6 +167,33 @@ namespace GarsaRex.ComputerIO
         public int BodySize;         // The body size in bytes
         public byte[] BodyData;      // The body data
         public string path;          // The requested path
+    }
+
+    /// <summary>
+    /// HTTP request as parsed by HTTPComm
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct HTTPRequestStruct
+    {
+        public string Method;        // GET, POST, ...
+        public string URL;           // The requested path
+        public string Version;       // HTTP protocol version
+        public Hashtable Args;       // URL query parameters
+        public Hashtable Headers;    // Hashtable of header values
+        public byte[] BodyData;      // The body data
+        public int BodySize;         // The body size in bytes
+        public bool Execute;         // The URL carried query parameters
+    }
+
+    /// <summary>
+    /// One entry of the computer I/O error log kept by the configuration
+    /// </summary>
+    public struct CIOErrorLogEntry
+    {
+        public COMM_INTERFACE comm_interface;
+        public string buffer;
+        public CIO_ERROR error;
+        public System.DateTime date_time;
     }
 
     /// <summary>

@@ -29,6 +29,7 @@ namespace GarsaRex.ComputerIO
 
         public HTTPComm()
         {
+            Interface = COMM_INTERFACE.HTTP;
             Socket socket = null;
 			m_Socket.Add(socket);
             Port = 80;

@@ -13,6 +13,7 @@ namespace GarsaRex.ExportWizard
 	/// <summary>
 	/// Export wizard: the steps choose the logged channels, the date range and interval, a comment
 	/// and the destination; Export then writes them from the data logger's log files to a CSV file.
+	/// A program file is chosen instead with ExportWiz_ProgSelect and copied to the destination.
 	/// </summary>
 	public class ExportWizard : WizardBase.BaseWizard
 	{
@@ -31,6 +32,10 @@ namespace GarsaRex.ExportWizard
 		public float m_fLogInterval = 1.0f;
 		public string m_strComment = "";
 		public string m_strDestinationPath = "";
+		/// <summary>
+		/// The program file chosen by ExportWiz_ProgSelect.
+		/// </summary>
+		public string m_strProgramPath = "";
 
 		/// <summary>
 		/// The logged values that can be exported (names, log types and indexes within the type,
@@ -78,6 +83,7 @@ namespace GarsaRex.ExportWizard
 
 			AddStep("ExportWiz_Intro", intro);
 			AddStep("ExportWiz_Select", new ExportWiz_Select(Lang.GetString("ExportWiz_Select_Title"), Lang.GetString("ExportWiz_Select_Desc")));
+			AddStep("ExportWiz_ProgSelect", new ExportWiz_ProgSelect(Lang.GetString("ExportWiz_ProgSelect_Title"), Lang.GetString("ExportWiz_ProgSelect_Desc")));
 			AddStep("ExportWiz_DataSelect", new ExportWiz_DataSelect(Lang.GetString("ExportWiz_DataSelect_Title"), Lang.GetString("ExportWiz_DataSelect_Desc")));
 			AddStep("ExportWiz_DataRange", new ExportWiz_DataRange(Lang.GetString("ExportWiz_DataRange_Title"), Lang.GetString("ExportWiz_DataRange_Desc")));
 			AddStep("ExportWiz_Comment", new ExportWiz_Comment(Lang.GetString("ExportWiz_Comment_Title"), Lang.GetString("ExportWiz_Comment_Desc")));
@@ -95,10 +101,25 @@ namespace GarsaRex.ExportWizard
 
 		/// <summary>
 		/// Writes the comment, a header line and one line per exported record: its time, then each
-		/// chosen value in display units with its channel's precision.
+		/// chosen value in display units with its channel's precision. A program export copies the
+		/// program file to the destination, which ExportWiz_Destination names with .mzp.
 		/// </summary>
 		public void Export()
 		{
+			if (m_iOptions == 0)
+			{
+				try
+				{
+					File.Copy(m_strProgramPath, m_strDestinationPath, true);
+				}
+				catch (Exception ex)
+				{
+					MsgBox.Show(Lang.GetString("EXPORT_ERROR"));
+					GlobalMethods.LogException(ex);
+				}
+				return;
+			}
+
 			Collection<LOG_TYPE> types = new Collection<LOG_TYPE>();
 			Collection<byte> indexes = new Collection<byte>();
 			Collection<int> precisions = new Collection<int>();

@@ -188,39 +188,39 @@ public class FileBrowser : CenteredForm
 		// Each button is only changed and redrawn when its state actually differs, which avoids
 		// repainting on every selection change. All file actions need at least FACTORY_WORKER
 		// access.
-		if (btnUp.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (m_DirStack.Count > 1)))
+		if (btnUp.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (m_DirStack.Count > 1)))
 		{
-			btnUp.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (m_DirStack.Count > 1));
+			btnUp.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (m_DirStack.Count > 1));
 			btnUp.Invalidate();
 		}
 
-		if (btnNewFolder.Enabled != ((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER))
+		if (btnNewFolder.Enabled != ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER))
 		{
-			btnNewFolder.Enabled = ((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER);
+			btnNewFolder.Enabled = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER);
 			btnNewFolder.Invalidate();
 		}
 
-		if (btnCopy.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (si.Count > 0)))
+		if (btnCopy.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (si.Count > 0)))
 		{
-			btnCopy.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (si.Count > 0));
+			btnCopy.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (si.Count > 0));
 			btnCopy.Invalidate();
 		}
 
-		if (btnPaste.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && m_bCopying))
+		if (btnPaste.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && m_bCopying))
 		{
-			btnPaste.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && m_bCopying);
+			btnPaste.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && m_bCopying);
 			btnPaste.Invalidate();
 		}
 
-		if (btnDelete.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (si.Count > 0)))
+		if (btnDelete.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (si.Count > 0)))
 		{
-			btnDelete.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (si.Count > 0));
+			btnDelete.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (si.Count > 0));
 			btnDelete.Invalidate();
 		}
 
-		if (btnRename.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (si.Count > 0)))
+		if (btnRename.Enabled != (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (si.Count > 0)))
 		{
-			btnRename.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)SECURITY_LEVEL.FACTORY_WORKER) && (si.Count > 0));
+			btnRename.Enabled = (((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER) && (si.Count > 0));
 			btnRename.Invalidate();
 		}
 	}
@@ -664,10 +664,10 @@ public class FileBrowser : CenteredForm
 							newItem.m_strPath = dirInfo.FullName;
 							newItem.m_NodeType = NODE_TYPE.Directory;
 
-							// Below SI_ENGINEER, a folder named "FACTORY TESTS" (any case) is
+							// Below FACTORY, a folder named "FACTORY TESTS" (any case) is
 							// hidden unless the browser is limited to remote media.
 							if (!((m_Access != BROWSER_ACCESS.Remote) && (newItem.m_strName.ToUpper() == "FACTORY TESTS") &&
-								  ((byte)m_JalreRo.m_AccessLevel < (byte)SECURITY_LEVEL.SI_ENGINEER)))
+								  ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.FACTORY)))
 							{
 								InsertSorted(m_BrowserItems, newItem);
 							}

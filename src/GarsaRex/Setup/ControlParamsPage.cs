@@ -420,8 +420,8 @@ namespace GarsaRex.Setup
             base.OnSetActive();
 
             // Open and Save As are available to service access only
-            Program.GetMainForm().EnableOpenButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.SERVICE );
-            Program.GetMainForm().EnableSaveAsButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.SERVICE );
+            Program.GetMainForm().EnableOpenButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.SERVICE );
+            Program.GetMainForm().EnableSaveAsButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.SERVICE );
 
             UpdateRadioButtons();
             LoadScreen();
@@ -436,8 +436,8 @@ namespace GarsaRex.Setup
 
             // Access level can change while the page is shown, so the buttons and read-only state
             // are checked again on every update.
-            Program.GetMainForm().EnableOpenButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.SERVICE );
-            Program.GetMainForm().EnableSaveAsButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.SERVICE );
+            Program.GetMainForm().EnableOpenButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.SERVICE );
+            Program.GetMainForm().EnableSaveAsButton( m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.SERVICE );
 
             UpdateControls();
         }
@@ -446,22 +446,22 @@ namespace GarsaRex.Setup
         {
             for (int i = 0; i < textHPB.Count; ++i)
             {
-                textHPB[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.SERVICE;
+                textHPB[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.SERVICE;
 
-                textCPB[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.SERVICE;
+                textCPB[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.SERVICE;
 
-                textHIT[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.SERVICE;
+                textHIT[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.SERVICE;
 
-                textCIT[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.SERVICE;
+                textCIT[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.SERVICE;
 
-                textHTL[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.SERVICE;
+                textHTL[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.SERVICE;
 
-                textCTL[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.SERVICE;
+                textCTL[i].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.SERVICE;
             }
 
             // Below service level, fields are read-only and the defaults button is hidden. The
             // same threshold gates the Open and Save As buttons.
-            btnLoadDefaults.Visible = m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.SERVICE;
+            btnLoadDefaults.Visible = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.SERVICE;
 
             lblNote.Visible = m_JalreRo.m_bUsingPrgParams;
 

@@ -316,7 +316,7 @@ namespace GarsaRex.Setup
             // Editing needs the admin access level and an installed channel. The text boxes also
             // need the channel's check box to be ticked. A disabled channel's check box stays
             // disabled even for an admin.
-            bool bAdmin = (m_JalreRo.m_AccessLevel >= (int)JalreRo.ACCESS_LEVEL.ADMIN);
+            bool bAdmin = (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ADMIN);
             bool ch1Installed = (m_JalreRo.m_AIConfig[nCh].nType != (int)JalreRo.AI_TYPE.DISABLED);
             bool ch2Installed = (m_JalreRo.m_AIConfig[nCh+1].nType != (int)JalreRo.AI_TYPE.DISABLED);
 

@@ -276,7 +276,7 @@ namespace GarsaRex.Setup
         {
             // Only users at FACTORY level or above can edit. Below that level every field is
             // read-only or disabled, whatever the type.
-            bool m_Running = m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.FACTORY;
+            bool m_Running = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY;
 
             textInterval[index].ReadOnly = !m_Running || (type != JalreRo.SRV_MSG_TYPES.RUN_TIME);
             textCM[index].ReadOnly = !m_Running || ((type != JalreRo.SRV_MSG_TYPES.DIGITAL_INPUT) && (type != JalreRo.SRV_MSG_TYPES.DIGITAL_OUTPUT));

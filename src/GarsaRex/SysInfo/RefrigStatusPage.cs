@@ -192,8 +192,8 @@ namespace GarsaRex.SysInfo
 		/// </summary>
 		private void UpdateCompressors()
 		{
-			bool bRunTimeReadOnly = m_JalreRo.m_AccessLevel < UserLevel.Advanced;
-			bool bLimitsReadOnly = m_JalreRo.m_AccessLevel < UserLevel.Supervisor;
+			bool bRunTimeReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ACCESS_ADVANCED;
+			bool bLimitsReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ADMIN;
 			textHSRunTime.ReadOnly = textLSRunTime.ReadOnly = bRunTimeReadOnly;
 			textHSSPLimit.ReadOnly = textHSSPDiff.ReadOnly = textHSSPOffset.ReadOnly =
 			textHSDPLimit.ReadOnly = textHSDPDiff.ReadOnly = textHSDPOffset.ReadOnly = textHSTempLimit.ReadOnly =
@@ -433,8 +433,8 @@ namespace GarsaRex.SysInfo
 				textOnDelayCounter.Text = String.Format("{0:D}s", m_JalreRo.m_nRefrigOnDelay[m_iSystem] / 4);
 			// The delay is shown only to Advanced users, and only while the high-stage compressor
 			// is in its on-delay state.
-			lblOnDelay.Visible = ((m_JalreRo.m_AccessLevel >= UserLevel.Advanced) && (m_JalreRo.m_hsCpsrStatus[m_iSystem] == CPSRSTAT.ONDELAY));
-			textOnDelayCounter.Visible = ((m_JalreRo.m_AccessLevel >= UserLevel.Advanced) && (m_JalreRo.m_hsCpsrStatus[m_iSystem] == CPSRSTAT.ONDELAY));
+			lblOnDelay.Visible = ((m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ACCESS_ADVANCED) && (m_JalreRo.m_hsCpsrStatus[m_iSystem] == CPSRSTAT.ONDELAY));
+			textOnDelayCounter.Visible = ((m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ACCESS_ADVANCED) && (m_JalreRo.m_hsCpsrStatus[m_iSystem] == CPSRSTAT.ONDELAY));
 		}
 
 		/// <summary>

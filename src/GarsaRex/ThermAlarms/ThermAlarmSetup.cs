@@ -452,11 +452,11 @@ namespace GarsaRex.ThermAlarms
 
 		private void UpdateControls()
 		{
-			// The boxes are editable only when the access level is at or above TECH_LOADED; below
+			// The boxes are editable only when the access level is at or above ACCESS_ADVANCED; below
 			// that they are read-only and the combos are disabled. Calibration takes ADMIN or
 			// higher.
-			bool bReadOnly = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS.TECH_LOADED);
-			bool bAdmin = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS.ADMIN);
+			bool bReadOnly = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.ACCESS_ADVANCED);
+			bool bAdmin = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.ADMIN);
 
 			int vibCount = 0;
 			int numVis = 0;
