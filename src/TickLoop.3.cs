@@ -882,7 +882,7 @@ public partial class TickLoop
                     // The target suction is PV minus superheat, less 6 unless two-stage, converted
                     // to saturation pressure. For example, PV -20 and superheat 10 give -24 before
                     // conversion.
-                    setpoint = procvar - (m_JalreRo.m_DRC.refrigType[0] != JalreRo.REFRIGERATION_TYPE.TWO_STAGE ? m_JalreRo.m_DRC.evapSuperheat[0] - 6.0F : m_JalreRo.m_DRC.evapSuperheat[0]);
+                    setpoint = procvar - ((int)m_JalreRo.m_DRC.refrigType[0] != (int)JalreRo.REFRIGERATION_TYPE.TWO_STAGE ? m_JalreRo.m_DRC.evapSuperheat[0] - 6.0F : m_JalreRo.m_DRC.evapSuperheat[0]);
                     SatPres(ref setpoint);
                     m_JalreRo.m_DRC.saturationSetpoint[0] = setpoint;
                     procvar = m_JalreRo.m_DRC.avgSuctionPressure[0];

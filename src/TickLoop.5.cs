@@ -358,9 +358,9 @@ public partial class TickLoop
 		// Summary alarm bit for remote or PDA use, set while any of the four modules is tripped.
 		if (m_JalreRo.RFG_TRIPPED(0) || m_JalreRo.RFG_TRIPPED(1) ||
 			 m_JalreRo.RFG_TRIPPED(2) || m_JalreRo.RFG_TRIPPED(3))
-			m_JalreRo.m_PDAAlarmBits |= JalreRo.RMTAUX_REFRIGTRIP;
+			m_JalreRo.m_PDAAlarmBits |= JalreRo.Constants.RMTAUX_REFRIGTRIP;
 		else
-			m_JalreRo.m_PDAAlarmBits &= ~JalreRo.RMTAUX_REFRIGTRIP;
+			m_JalreRo.m_PDAAlarmBits &= ~JalreRo.Constants.RMTAUX_REFRIGTRIP;
 		m_JalreRo.m_bReadXdcrs = true;
     }        
 

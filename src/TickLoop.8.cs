@@ -28,7 +28,7 @@ public partial class TickLoop
 				m_JalreRo.SetHSCpsrOnDelay(0);
 				// A trip shows first. Manual shutdown shows OFF even while the on-delay is
 				// counting.
-				m_JalreRo.SetLSCpsrStat(0, (m_JalreRo.RFG_LS_TRIP(0)) ? JalreRo.CPSRSTAT.TRIP : ((m_JalreRo.GetRunMode() == (byte)JalreRo.RUNMODE.MANUAL_SHUTDOWN)) ? JalreRo.CPSRSTAT.OFF : (m_JalreRo.m_nRefrigOnDelay[0] != 0) ? JalreRo.CPSRSTAT.ONDELAY : JalreRo.CPSRSTAT.OFF);
+				m_JalreRo.SetLSCpsrStat(0, (m_JalreRo.RFG_LS_TRIP(0)) ? JalreRo.CPSRSTAT.TRIP : ((m_JalreRo.GetRunMode() == JalreRo.RUNMODE.MANUAL_SHUTDOWN)) ? JalreRo.CPSRSTAT.OFF : (m_JalreRo.m_nRefrigOnDelay[0] != 0) ? JalreRo.CPSRSTAT.ONDELAY : JalreRo.CPSRSTAT.OFF);
 				m_JalreRo.m_StaggerTime = 40;
 			}
 			else
@@ -250,7 +250,7 @@ public partial class TickLoop
 					// Diagnostics
 					m_JalreRo.SetHSCpsrStat(nZone, (m_JalreRo.RFG_HS_TRIP(nZone)) ? JalreRo.CPSRSTAT.TRIP : (m_JalreRo.m_nRefrigOnDelay[nZone] != 0) ? JalreRo.CPSRSTAT.ONDELAY : JalreRo.CPSRSTAT.OFF);
 					m_JalreRo.SetHSCpsrOnDelay(nZone);
-					m_JalreRo.SetLSCpsrStat(nZone, (m_JalreRo.RFG_LS_TRIP(nZone)) ? JalreRo.CPSRSTAT.TRIP : m_JalreRo.GetRunMode() == (byte)JalreRo.RUNMODE.MANUAL_SHUTDOWN ? JalreRo.CPSRSTAT.OFF : (m_JalreRo.m_nRefrigOnDelay[nZone] != 0) ? JalreRo.CPSRSTAT.ONDELAY : JalreRo.CPSRSTAT.OFF);
+					m_JalreRo.SetLSCpsrStat(nZone, (m_JalreRo.RFG_LS_TRIP(nZone)) ? JalreRo.CPSRSTAT.TRIP : m_JalreRo.GetRunMode() == JalreRo.RUNMODE.MANUAL_SHUTDOWN ? JalreRo.CPSRSTAT.OFF : (m_JalreRo.m_nRefrigOnDelay[nZone] != 0) ? JalreRo.CPSRSTAT.ONDELAY : JalreRo.CPSRSTAT.OFF);
 					m_JalreRo.m_hsMonFdbk[nZone] = 0;
 					m_JalreRo.m_lsMonFdbk[nZone] = 0;
 					

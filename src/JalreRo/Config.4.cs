@@ -1286,7 +1286,7 @@ namespace JalreRo
             catch (System.Exception e)
             {
                 GarsaRex.MsgBox.Show(e.ToString());
-                LoadDefaults (GarsaRex.Globalization.DISPLAY_DEFS.SCHAMBER);
+                LoadDefaults (DISPLAY_DEFS.SCHAMBER);
                 SaveConfig();
                 returnValue = false;
             }

@@ -709,9 +709,9 @@ namespace JalreRo
 
 		private void BuildDirectories()
 		{
-			string exePath = System.Reflection.Assembly.GetExecutingAssembly ().GetName ().CodeBase;
+			string exePath = new Uri(System.Reflection.Assembly.GetExecutingAssembly ().GetName ().CodeBase).LocalPath;
 
-			// strip out starting filemarker -- e.g.  "file:\"
+			// keep the path from its drive letter on, where it has one -- e.g.  "C:\App\GarsaRex.exe"
 			int endMarker=exePath.LastIndexOf(':');
 
 			if (endMarker > 0)

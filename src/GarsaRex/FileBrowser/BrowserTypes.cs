@@ -122,12 +122,13 @@ namespace GarsaRex.FileBrowser
 
     #region SECURITY_LEVEL Enumeration
     /// <summary>
-    /// Access levels the browser compares with Config.m_AccessLevel
+    /// Access levels the browser compares with Config.m_AccessLevel, on its scale: file actions
+    /// need a factory worker, the "FACTORY TESTS" folder the maker's engineer (FACTORY).
     /// </summary>
     public enum SECURITY_LEVEL : byte
     {
-        FACTORY_WORKER,
-        SI_ENGINEER
+        FACTORY_WORKER = (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER,
+        SI_ENGINEER = (byte)JalreRo.ACCESSLEVEL.FACTORY
     }
     #endregion
 
