@@ -133,9 +133,9 @@ public partial class TickLoop
                         case JalreRo.SRV_MSG_SYSTEMS.CHAN2:
                         case JalreRo.SRV_MSG_SYSTEMS.CHAN3:
                         case JalreRo.SRV_MSG_SYSTEMS.CHAN4:
-                            // Relies on CHAN1 to CHAN4 sitting four above the SYSENABLE value of
-                            // the channel they stand for.
-                            runstatus = m_JalreRo.IsSysEnabled((JalreRo.SYSENABLE) ((uint) system) - 4);
+                            // CHAN1 to CHAN4 sit three above the SYSENABLE value of the channel
+                            // they stand for.
+                            runstatus = m_JalreRo.IsSysEnabled((JalreRo.SYSENABLE) ((uint) system) - 3);
                             break;
                     }
                     if(runstatus == true)

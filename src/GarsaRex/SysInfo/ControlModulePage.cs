@@ -54,7 +54,6 @@ namespace GarsaRex.SysInfo
             this.listModules.Columns.Add(this.colStatus);
             this.listModules.Columns.Add(this.colVersion);
             this.listModules.Columns.Add(this.colOutputs);
-            this.listModules.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
             this.listModules.FullRowSelect = true;
             this.listModules.Location = new System.Drawing.Point(3, 3);
             this.listModules.Name = "listModules";

@@ -77,7 +77,7 @@ namespace GarsaRex.SysInfo
 
             listInfo.BeginUpdate();
             listInfo.Items.Clear();
-            AddRow("SYSINFO_SOFTWARE", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            AddRow("SYSINFO_SOFTWARE", Lang.GetString("VERSION"));
             AddRow("SYSINFO_SERIAL", string.Format("{0:D6}", m_JalreRo.m_nSerialNum));
             AddRow("SYSINFO_MODEL", m_JalreRo.m_ChamberModel.ToString());
             AddRow("SYSINFO_OS", Environment.OSVersion.ToString());
