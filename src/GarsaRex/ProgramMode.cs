@@ -80,7 +80,7 @@ namespace GarsaRex
 			// lblProgram
 			// 
 			this.lblProgram.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
-			this.lblProgram.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.lblProgram.ForeColor = System.Drawing.Color.Black;
 			this.lblProgram.Location = new System.Drawing.Point(6, 6);
 			this.lblProgram.Name = "lblProgram";
 			this.lblProgram.Size = new System.Drawing.Size(706, 26);

@@ -61,7 +61,7 @@ namespace GarsaRex
 			// lblState
 			// 
 			this.lblState.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
-			this.lblState.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.lblState.ForeColor = System.Drawing.Color.Black;
 			this.lblState.Location = new System.Drawing.Point(20, 20);
 			this.lblState.Name = "lblState";
 			this.lblState.Size = new System.Drawing.Size(678, 30);
@@ -70,7 +70,7 @@ namespace GarsaRex
 			// lblInterval
 			// 
 			this.lblInterval.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
-			this.lblInterval.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.lblInterval.ForeColor = System.Drawing.Color.Black;
 			this.lblInterval.Location = new System.Drawing.Point(60, 80);
 			this.lblInterval.Name = "lblInterval";
 			this.lblInterval.Size = new System.Drawing.Size(300, 30);
@@ -90,7 +90,7 @@ namespace GarsaRex
 			// lblIntTime
 			// 
 			this.lblIntTime.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
-			this.lblIntTime.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.lblIntTime.ForeColor = System.Drawing.Color.Black;
 			this.lblIntTime.Location = new System.Drawing.Point(60, 120);
 			this.lblIntTime.Name = "lblIntTime";
 			this.lblIntTime.Size = new System.Drawing.Size(300, 30);
@@ -110,7 +110,7 @@ namespace GarsaRex
 			// lblIntTimeLeft
 			// 
 			this.lblIntTimeLeft.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
-			this.lblIntTimeLeft.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.lblIntTimeLeft.ForeColor = System.Drawing.Color.Black;
 			this.lblIntTimeLeft.Location = new System.Drawing.Point(60, 160);
 			this.lblIntTimeLeft.Name = "lblIntTimeLeft";
 			this.lblIntTimeLeft.Size = new System.Drawing.Size(300, 30);
@@ -130,7 +130,7 @@ namespace GarsaRex
 			// lblLoops
 			// 
 			this.lblLoops.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
-			this.lblLoops.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.lblLoops.ForeColor = System.Drawing.Color.Black;
 			this.lblLoops.Location = new System.Drawing.Point(60, 200);
 			this.lblLoops.Name = "lblLoops";
 			this.lblLoops.Size = new System.Drawing.Size(300, 30);

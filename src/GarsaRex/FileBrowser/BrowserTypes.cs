@@ -120,18 +120,6 @@ namespace GarsaRex.FileBrowser
     }
     #endregion
 
-    #region SECURITY_LEVEL Enumeration
-    /// <summary>
-    /// Access levels the browser compares with Config.m_AccessLevel, on its scale: file actions
-    /// need a factory worker, the "FACTORY TESTS" folder the maker's engineer (FACTORY).
-    /// </summary>
-    public enum SECURITY_LEVEL : byte
-    {
-        FACTORY_WORKER = (byte)JalreRo.ACCESSLEVEL.FACTORY_WORKER,
-        SI_ENGINEER = (byte)JalreRo.ACCESSLEVEL.FACTORY
-    }
-    #endregion
-
     #region Images Enumeration
     /// <summary>
     /// Indexes into the browser's icon list, in the order InitImageList adds the icons
