@@ -499,7 +499,10 @@ namespace GarsaRex
 		void LoadDOConfig()
 		{
 			// Works on local copies. Edits reach m_JalreRo only through SaveDOConfig.
-			Array.Copy(m_JalreRo.m_nDigOutConfig, m_nDigOutConfig, m_nDigOutConfig.Length);
+			// The image holds the words as uint and the page code as int, so each word is copied bit
+			// for bit.
+			for (int cm = 0; cm < m_nDigOutConfig.Length; cm++)
+				Buffer.BlockCopy(m_JalreRo.m_nDigOutConfig[cm], 0, m_nDigOutConfig[cm], 0, m_nDigOutConfig[cm].Length * sizeof(int));
 			Array.Copy(m_JalreRo.m_strDigOutputInfo, m_strDOInfo, m_strDOInfo.Length);
 		}
 		void SaveDOConfig()
@@ -509,7 +512,8 @@ namespace GarsaRex
 			DO_SavePageData();
 			try
 			{
-				Array.Copy(m_nDigOutConfig, m_JalreRo.m_nDigOutConfig, m_nDigOutConfig.Length);
+				for (int cm = 0; cm < m_nDigOutConfig.Length; cm++)
+					Buffer.BlockCopy(m_nDigOutConfig[cm], 0, m_JalreRo.m_nDigOutConfig[cm], 0, m_nDigOutConfig[cm].Length * sizeof(int));
 				Array.Copy(m_strDOInfo, m_JalreRo.m_strDigOutputInfo, m_strDOInfo.Length);
 			}
 			catch

@@ -365,7 +365,7 @@ namespace GarsaRex
 				{
 					lvi.SubItems.Add(m_JalreRo.m_bActChannels[ch] ? m_JalreRo.FormatData(ch, JalreRo.FORMAT.FV, interval.m_fFinalVal[ch], 0) : "");
 				}
-				lvi.SubItems.Add((interval.m_nNumOfLoops > 0) ? string.Format("{0:D} x{1:D}", interval.m_nNextInterval, interval.m_nNumOfLoops) : "");
+				lvi.SubItems.Add((interval.m_nNextInterval != interval.m_nIndex + 1) ? string.Format("{0:D} x{1:D}", interval.m_nNextInterval, interval.m_nNumOfLoops) : "");
 				listIntervals.Items.Add(lvi);
 			}
 			listIntervals.EndUpdate();

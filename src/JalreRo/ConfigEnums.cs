@@ -487,25 +487,26 @@ namespace JalreRo
         IV,
         FV,
         MON,
-        APV,
-        THLIM,
         HPBAND,
         CPBAND,
         HINTTIME,
         CINTTIME,
         HTHLIM,
         CTHLIM,
-        CHWTH,
-        OPWR,
-        TEMP,
-        FIXED,
-        FNORMAL,
-        FSETPOINT,
-        FTHROTTLE,
         SUPERHEAT,
         TA_TEMP,
         TA_LINEAR,
-        TA_WARNBAND
+        TA_WARNBAND,
+        // Other names the screens give the same kinds of value.
+        APV = PV,
+        TEMP = PV,
+        FNORMAL = PV,
+        FSETPOINT = SP,
+        THLIM = TH,
+        CHWTH = TH,
+        OPWR = TH,
+        FIXED = TH,
+        FTHROTTLE = TH
     }
     #endregion
 

@@ -308,7 +308,8 @@ namespace GarsaRex.ComputerIO
 					return CIO_ERROR.NONE;
 
 				case "MODE?":
-					strReply = mode.ToString();
+					// STOP shares its value with NONE and NOT_RUNNING
+					strReply = (mode == RUNMODE.STOP) ? "STOP" : mode.ToString();
 					return (args.Length != 0) ? CIO_ERROR.SYNTAX : CIO_ERROR.NONE;
 
 				case "ALARM?":
