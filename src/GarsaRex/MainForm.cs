@@ -1366,7 +1366,7 @@ namespace GarsaRex
                         // whether the prompt appears.
                         if (m_DeepConfig.ConfigChanged == true)            
                         {
-                            DialogResult result = this.ShowMessageBox(Lang.GetString("OPTSCHANGED"), Lang.GetString("DEEPCONFIG"), System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                            DialogResult result = this.ShowMessageBox(Lang.GetString("OPTSCHANGED"), Lang.GetString(m_DeepConfig.Name), System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
                             switch (result)
                             {
