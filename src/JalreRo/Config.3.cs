@@ -212,8 +212,8 @@ namespace JalreRo
             bool bRc = true;
 
             // A pending delayed start is cancelled and logged on its own path. Outputs, alarms and
-            // the stop record are left as they are.
-            if (m_Mode == RUNMODE.RP_DLY)
+            // the stop record are left as they are. Run's own Stop(RUNNING) does not cancel it.
+            if (m_Mode == RUNMODE.RP_DLY && code != STOPCODE.RUNNING)
             {
                 m_DelayedStart.bDelay = false;
                 string sLog;
