@@ -62,7 +62,19 @@ namespace GarsaRex.UserInput
 
         private static bool GetTextInput()
         {            
-            return (m_TextPanel.ShowDialog() == DialogResult.OK);
+            bool bOK = (m_TextPanel.ShowDialog() == DialogResult.OK);
+            ReleaseMouse(m_TextPanel.TextControl);
+            return bOK;
+        }
+
+        /// <summary>
+        /// The box that was touched took the mouse when the touch began, which the panel's close
+        /// does not end; it gives it up once that touch is done, so the next touch goes where it
+        /// lands.
+        /// </summary>
+        private static void ReleaseMouse(Control c)
+        {
+            c.BeginInvoke((MethodInvoker)delegate { c.Capture = false; });
         }
 
         public static bool GetNumericInput(Control control, JalreRo.Config ram)
@@ -89,7 +101,9 @@ namespace GarsaRex.UserInput
             if (m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null)
                 return false;
 
-            return (m_NumericPanel.ShowDialog() == DialogResult.OK);
+            bool bOK = (m_NumericPanel.ShowDialog() == DialogResult.OK);
+            ReleaseMouse(m_NumericPanel.TextControl);
+            return bOK;
         }
     }
 }
