@@ -79,6 +79,9 @@ namespace GarsaRex
         public TabControlExtreme(MainForm mainform)
         {
             InitializeComponent();
+            // The control's own window is made first, so the tabs that AddPanel measures get their
+            // windows inside it and go along when the mode is placed on the main window.
+            CreateControl();
             // Must run before the bitmap loop below, which walks m_Tabs.
             InitControlCollections();
 
