@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using GarsaRex.Globalization;
 using GarsaRex;
@@ -62,19 +63,31 @@ namespace GarsaRex.UserInput
 
         private static bool GetTextInput()
         {            
+            if (JustClosed(m_TextPanel.TextControl))
+                return false;
             bool bOK = (m_TextPanel.ShowDialog() == DialogResult.OK);
             ReleaseMouse(m_TextPanel.TextControl);
             return bOK;
         }
 
+        private static Control m_LastControl;
+        private static int m_nClosedTick;
+
         /// <summary>
         /// The box that was touched took the mouse when the touch began, which the panel's close
         /// does not end; it gives it up once that touch is done, so the next touch goes where it
-        /// lands.
+        /// lands. The focus the box gets back as the panel closes is not a new touch.
         /// </summary>
         private static void ReleaseMouse(Control c)
         {
             c.BeginInvoke((MethodInvoker)delegate { c.Capture = false; });
+            m_LastControl = c;
+            m_nClosedTick = Environment.TickCount;
+        }
+
+        private static bool JustClosed(Control c)
+        {
+            return c == m_LastControl && Environment.TickCount - m_nClosedTick < 1000;
         }
 
         public static bool GetNumericInput(Control control, JalreRo.Config ram)
@@ -98,7 +111,7 @@ namespace GarsaRex.UserInput
 
         private static bool GetNumericInput()
         {
-            if (m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null)
+            if (m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null || JustClosed(m_NumericPanel.TextControl))
                 return false;
 
             bool bOK = (m_NumericPanel.ShowDialog() == DialogResult.OK);
