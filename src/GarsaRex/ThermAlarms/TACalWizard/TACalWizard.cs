@@ -54,9 +54,9 @@ namespace GarsaRex.ThermAlarms.TACalWizard
 			AddStep("TACalWiz_Intro", intro);
 			AddStep("TACalWiz_Select", new TACalWiz_Select(Lang.GetString("TACalWiz_Select_Title"), Lang.GetString("TACalWiz_Select_Desc")));
 			AddStep("TACalWiz_Zero", new TACalWiz_Zero(Lang.GetString("TACalWiz_Zero_Title"), Lang.GetString("TACalWiz_Zero_Desc")));
-			AddStep("TACalWiz_ZeroWait", new TACalWiz_ZeroWait(Lang.GetString("TACalWiz_ZeroWait_Title"), Lang.GetString("TACalWiz_ZeroWait_Desc")));
+			AddStep("TACalWiz_ZeroWait", new TACalWiz_Wait(false, Lang.GetString("TACalWiz_ZeroWait_Title"), Lang.GetString("TACalWiz_ZeroWait_Desc")));
 			AddStep("TACalWiz_Span", new TACalWiz_Span(Lang.GetString("TACalWiz_Span_Title"), Lang.GetString("TACalWiz_Span_Desc")));
-			AddStep("TACalWiz_SpanWait", new TACalWiz_SpanWait(Lang.GetString("TACalWiz_SpanWait_Title"), Lang.GetString("TACalWiz_SpanWait_Desc")));
+			AddStep("TACalWiz_SpanWait", new TACalWiz_Wait(true, Lang.GetString("TACalWiz_SpanWait_Title"), Lang.GetString("TACalWiz_SpanWait_Desc")));
 			AddStep("TACalWiz_Finish", new TACalWiz_Finish(Lang.GetString("TACalWiz_Finish_Title"), Lang.GetString("TACalWiz_Finish_Desc")));
 		}
 

@@ -6,22 +6,22 @@ using GarsaRex.Globalization;
 namespace GarsaRex.ThermAlarms.TACalWizard
 {
 	/// <summary>
-	/// Sends the span point of the alarm chosen earlier to the board when shown, and tells
-	/// whether the board took it.
+	/// Sends the zero (TACalWiz_ZeroWait) or span (TACalWiz_SpanWait) point of the alarm chosen
+	/// earlier to the board when shown, and tells whether the board took it.
 	/// </summary>
-	public class TACalWiz_SpanWait : WizardBase.BaseInteriorStep
+	public class TACalWiz_Wait : WizardBase.BaseInteriorStep
 	{
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Label lblWait;
+		private bool m_bSpan;
 
-		public TACalWiz_SpanWait()
+		public TACalWiz_Wait(bool bSpan, string title, string desc)
 		{
 			InitializeComponent();
-		}
-
-		public TACalWiz_SpanWait(string title, string desc)
-		{
-			InitializeComponent();
+			m_bSpan = bSpan;
+			Name = bSpan ? "TACalWiz_SpanWait" : "TACalWiz_ZeroWait";
+			PreviousStep = bSpan ? "TACalWiz_Span" : "TACalWiz_Zero";
+			NextStep = bSpan ? "TACalWiz_Finish" : "TACalWiz_Span";
 			StepTitle = title;
 			StepDescription = desc;
 		}
@@ -34,10 +34,10 @@ namespace GarsaRex.ThermAlarms.TACalWizard
 			lblWait.Text = Lang.GetString("TA_CAL_WAIT");
 			lblWait.Refresh();
 
-			bool bSuccess = wiz.Calibrate(true);
+			bool bSuccess = wiz.Calibrate(m_bSpan);
 
 			lblWait.Text = Lang.GetString(bSuccess ? "FINISHED_READING" : "CAL_ERROR_MSG");
-			NextStep = "TACalWiz_Finish";
+			NextStep = m_bSpan ? "TACalWiz_Finish" : "TACalWiz_Span";
 		}
 
 		protected override void Dispose(bool disposing)
@@ -62,18 +62,13 @@ namespace GarsaRex.ThermAlarms.TACalWizard
 			this.lblWait.Size = new System.Drawing.Size(371, 60);
 			this.lblWait.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			// 
-			// TACalWiz_SpanWait
+			// TACalWiz_Wait
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.Controls.Add(this.lblWait);
-			this.Name = "TACalWiz_SpanWait";
-			this.NextStep = "TACalWiz_Finish";
 			this.NumLinesToDraw = 0;
-			this.PreviousStep = "TACalWiz_Span";
 			this.Size = new System.Drawing.Size(480, 241);
-			this.StepDescription = "Please wait while the calibration point is sent to the Therm Alarm.";
-			this.StepTitle = "Span Calibration";
 			this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
 			this.ResumeLayout(false);
 		}
