@@ -42,7 +42,7 @@ namespace JalreRo
             /// the result as a digit count. Note that 48 passes this check while other loops here
             /// only walk channels 0..47.
             /// </summary>
-            private int GetAIRes(int chan)
+            public int GetAIRes(int chan)
             {
                   if (chan < 0 || chan > 48)
                   {

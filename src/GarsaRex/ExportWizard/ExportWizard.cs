@@ -131,7 +131,7 @@ namespace GarsaRex.ExportWizard
 				{
 					types.Add(m_LogTypes[i]);
 					indexes.Add(m_DataIndex[i]);
-					precisions.Add(m_JalreRo.m_AIConfig[m_Channel[i]].nPrecision);
+					precisions.Add(m_JalreRo.GetAIRes(m_Channel[i]));
 					line.Append(',').Append(Quote(m_strColumns[i]));
 				}
 			}

@@ -158,10 +158,10 @@ namespace GarsaRex.Programming
 			StartInterval = 0;
 			m_JalreRo.m_DelayedStart.bDelay = false;
 
+			m_JalreRo.Run(RUNMODE.RP);
 			if (!LoadProgram())
 				return;
 
-			m_JalreRo.Run(RUNMODE.RP);
 			if (bResume && m_Profile.GetInterval(m_JalreRo.m_CurInterval.m_nIndex) != null)
 				ResumeProgram();
 			else
