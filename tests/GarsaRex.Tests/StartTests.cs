@@ -7,11 +7,11 @@ using Xunit;
 namespace GarsaRex.Tests
 {
     [Collection("app")]
-    public class StartAndManualTests
+    public class StartTests
     {
         private readonly AppFixture m_App;
 
-        public StartAndManualTests(AppFixture app) { m_App = app; }
+        public StartTests(AppFixture app) { m_App = app; }
 
         private string[] StatusPanes()
         {
