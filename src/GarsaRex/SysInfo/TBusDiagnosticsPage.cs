@@ -658,10 +658,9 @@ namespace GarsaRex.SysInfo
                             lvi.SubItems.Add(string.Format("CM {0:D}", fc.cm));
                         }
                         // The resource key is built from the command's integer value, e.g. command
-                        // 7 looks up "IDS_TBUS_CMD_NAMES7"; numrec is appended to that key before
-                        // the lookup, so the key also carries the record count.
+                        // 7 looks up "IDS_TBUS_CMD_NAMES7"; the record count follows the name.
                         lvi.SubItems.Add(
-                            GarsaRex.Globalization.Lang.GetString(string.Format("IDS_TBUS_CMD_NAMES{0:D}", (int)fc.command) + " " + fc.numrec.ToString())
+                            GarsaRex.Globalization.Lang.GetString(string.Format("IDS_TBUS_CMD_NAMES{0:D}", (int)fc.command)) + " " + fc.numrec.ToString()
                         );
 
                         listErrors.Items.Add(lvi);
