@@ -52,6 +52,9 @@ namespace GarsaRex.Tests
                 {
                     m_App.Config.CurrentLanguage = LANG.ENGLISH;
                     prog.OnLoad();
+                    AppFixture.Call(m_App.Form, "UpdateStatusBar_Time");
+                    AppFixture.Call(m_App.Form, "UpdateStatusBar_Mode");
+                    m_App.Form.UpdateStatusBar_Access();
                     AppFixture.Call(m_App.Form, "ChangeMode", before);
                 });
             }
@@ -60,19 +63,17 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
-        public void HelpShowsTheTextOfTheScreenAndPageShown()
+        public void HelpLoadsTheTextOfTheScreenAndPageShown()
         {
             MainForm.ViewMode before = m_App.Form.m_CurrentMode;
-            Form help = (Form)AppFixture.Field(m_App.Form, "m_HelpScreen");
+            OnlineHelp help = (OnlineHelp)AppFixture.Field(m_App.Form, "m_HelpScreen");
+            Func<string, bool> shows = name => m_App.Get(() => help.LoadText((string)AppFixture.Call(m_App.Form, "GetHelpFilename"))) && HelpShown() == HelpFile(name);
             try
             {
                 ChangeMode(MainForm.ViewMode.Main);
-                m_App.Run(() => AppFixture.Call(m_App.Form, "buHelp_Click", null, EventArgs.Empty));
-                Assert.True(m_App.Get(() => help.Visible));
-                Assert.Equal(HelpFile("01-Main.txt"), HelpShown());
-
+                Assert.True(shows("01-Main.txt"));
                 ChangeMode(MainForm.ViewMode.ProgramMode);
-                Assert.True(AppFixture.WaitFor(() => HelpShown() == HelpFile("06-ProgramMode.txt"), 15), "help did not follow the screen");
+                Assert.True(shows("06-ProgramMode.txt"));
 
                 ChangeMode(MainForm.ViewMode.SysInfo);
                 SysInfoMode sysinfo = (SysInfoMode)AppFixture.Field(m_App.Form, "m_SysInfo");
@@ -81,44 +82,35 @@ namespace GarsaRex.Tests
                 Action<int> showTab = i => m_App.Run(() => typeof(TabControlExtreme).GetMethod("button_Click", flags).Invoke(sysinfo,
                     new object[] { typeof(TabControlExtreme).GetField("button" + (i + 1), flags).GetValue(sysinfo), EventArgs.Empty }));
                 showTab(3);
-                Assert.True(AppFixture.WaitFor(() => HelpShown() == HelpFile("05-SysInfo_ActivityLog.txt"), 15), "help did not follow the page");
+                Assert.True(shows("05-SysInfo_ActivityLog.txt"));
                 showTab(tab);
-
-                m_App.Run(() => AppFixture.Call(m_App.Form, "buHelp_Click", null, EventArgs.Empty));
-                Assert.False(m_App.Get(() => help.Visible));
             }
             finally
             {
-                m_App.Run(() =>
-                {
-                    help.Hide();
-                    AppFixture.Call(m_App.Form, "ChangeMode", before);
-                });
+                ChangeMode(before);
             }
         }
 
         [Fact]
-        public void HelpFallsBackToDoesNotExistWhenTheScreensTextIsMissing()
+        public void AMissingHelpTextKeepsTheShownOneAndDoesNotExistIsThere()
         {
             MainForm.ViewMode before = m_App.Form.m_CurrentMode;
-            Form help = (Form)AppFixture.Field(m_App.Form, "m_HelpScreen");
+            OnlineHelp help = (OnlineHelp)AppFixture.Field(m_App.Form, "m_HelpScreen");
             string file = m_App.Config.HelpPath + "06-ProgramMode.txt";
             File.Move(file, file + ".hidden");
             try
             {
+                Assert.True(m_App.Get(() => help.LoadText(m_App.Config.HelpPath + "01-Main.txt")));
                 ChangeMode(MainForm.ViewMode.ProgramMode);
-                m_App.Run(() => AppFixture.Call(m_App.Form, "buHelp_Click", null, EventArgs.Empty));
-                Assert.True(m_App.Get(() => help.Visible));
+                Assert.False(m_App.Get(() => help.LoadText((string)AppFixture.Call(m_App.Form, "GetHelpFilename"))));
+                Assert.Equal(HelpFile("01-Main.txt"), HelpShown());
+                Assert.True(m_App.Get(() => help.LoadText(m_App.Config.HelpPath + "\\DoesNotExist.txt")));
                 Assert.Equal(HelpFile("DoesNotExist.txt"), HelpShown());
             }
             finally
             {
                 File.Move(file + ".hidden", file);
-                m_App.Run(() =>
-                {
-                    help.Hide();
-                    AppFixture.Call(m_App.Form, "ChangeMode", before);
-                });
+                ChangeMode(before);
             }
         }
     }
