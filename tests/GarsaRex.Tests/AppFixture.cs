@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -47,6 +49,17 @@ namespace GarsaRex.Tests
         public static object Field(object target, string name)
         {
             return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>The activity log's entries of today from a second before the given time on.</summary>
+        public static List<ActLogData> LoggedSince(DateTime start)
+        {
+            LinkedList<ActLogData> entries = new LinkedList<ActLogData>();
+            ActFilter filter = new ActFilter();
+            filter.date = DateTime.Today;
+            filter.viewErrors = filter.viewRunTimes = filter.viewUser = filter.viewMisc = filter.viewConfig = true;
+            ActivityLog.GetActivity(ref entries, ref filter);
+            return entries.Where(e => e.date >= start.AddSeconds(-1)).ToList();
         }
 
         public static bool WaitFor(Func<bool> condition, int seconds)

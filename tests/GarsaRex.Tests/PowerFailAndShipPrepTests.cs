@@ -42,16 +42,6 @@ namespace GarsaRex.Tests
             cfg.SaveRunTimeData(false);
         }
 
-        private List<ActLogData> LoggedSinceStart()
-        {
-            LinkedList<ActLogData> entries = new LinkedList<ActLogData>();
-            ActFilter filter = new ActFilter();
-            filter.date = DateTime.Today;
-            filter.viewErrors = filter.viewRunTimes = filter.viewUser = filter.viewMisc = filter.viewConfig = true;
-            ActivityLog.GetActivity(ref entries, ref filter);
-            return entries.Where(e => e.date >= m_Start.AddSeconds(-1)).ToList();
-        }
-
         /// <summary>
         /// Leaves the running configuration in the given mode, saved as the program saves its
         /// run-time data, waits out the outage and starts a new configuration from those files.
@@ -89,7 +79,7 @@ namespace GarsaRex.Tests
 
             Assert.Equal(RUNMODE.RM, restarted.GetRunMode());
             Assert.Equal(30f, restarted.m_ManModeParams[0].newSetPt);
-            List<ActLogData> log = LoggedSinceStart();
+            List<ActLogData> log = AppFixture.LoggedSince(m_Start);
             Assert.Contains(log, e => e.category == ACT_CATEGORY.WARNING && e.msg.StartsWith("Power failure occurred on "));
             Assert.Contains(log, e => e.category == ACT_CATEGORY.DELAY && e.msg == "Resuming manual mode after a power failure");
         }
@@ -103,7 +93,7 @@ namespace GarsaRex.Tests
             Config restarted = RestartAfterPowerFailure(RUNMODE.HM, 0);
 
             Assert.Equal(RUNMODE.HM, restarted.GetRunMode());
-            Assert.Contains(LoggedSinceStart(), e => e.msg == "Resuming manual hold after a power failure");
+            Assert.Contains(AppFixture.LoggedSince(m_Start), e => e.msg == "Resuming manual hold after a power failure");
         }
 
         [Fact]
@@ -126,7 +116,7 @@ namespace GarsaRex.Tests
             Config held = RestartAfterPowerFailure(RUNMODE.RM, 1.5);
 
             Assert.Equal(RUNMODE.HM, held.GetRunMode());
-            Assert.Contains(LoggedSinceStart(), e => e.msg == "Holding after a power failure");
+            Assert.Contains(AppFixture.LoggedSince(m_Start), e => e.msg == "Holding after a power failure");
 
             Config resumed = RestartAfterPowerFailure(RUNMODE.RM, 0);
 

@@ -71,16 +71,6 @@ namespace GarsaRex.Tests
             return (bool)AppFixture.Field(m_App.Form.m_TickLoop.m_Buzzer, alarm);
         }
 
-        private List<ActLogData> LoggedSinceStart()
-        {
-            LinkedList<ActLogData> entries = new LinkedList<ActLogData>();
-            ActFilter filter = new ActFilter();
-            filter.date = DateTime.Today;
-            filter.viewErrors = filter.viewRunTimes = filter.viewUser = filter.viewMisc = filter.viewConfig = true;
-            ActivityLog.GetActivity(ref entries, ref filter);
-            return entries.Where(e => e.date >= m_Start.AddSeconds(-1)).ToList();
-        }
-
         [Fact]
         public void AThermalAlarmTripIsShownSoundsTheBuzzerAndIsAcknowledged()
         {
@@ -94,7 +84,7 @@ namespace GarsaRex.Tests
             Assert.True(Buzzer("m_bTABuzzer"));
             string text = m_App.Get(() => ((Control)AppFixture.Field(box, "SysMessage")).Text);
             Assert.NotEqual("", text);
-            Assert.Contains(LoggedSinceStart(), e => e.category == ACT_CATEGORY.ERROR && e.msg == text);
+            Assert.Contains(AppFixture.LoggedSince(m_Start), e => e.category == ACT_CATEGORY.ERROR && e.msg == text);
 
             m_App.Run(() => AppFixture.Call(box, "OnOK", null, EventArgs.Empty));
 
@@ -145,11 +135,11 @@ namespace GarsaRex.Tests
             Assert.False(cfg.m_SystemMessage[(int)SYSTEM_ERRORS.ERROR_TA_TRIP].bShow);
             cfg.m_chTAFlags[0] = TAFLAGS.OK;
             Assert.True(AppFixture.WaitFor(() => cfg.m_bCheckForTAAlarm[0], 10));
-            int logged = LoggedSinceStart().Count(e => e.category == ACT_CATEGORY.ERROR);
+            int logged = AppFixture.LoggedSince(m_Start).Count(e => e.category == ACT_CATEGORY.ERROR);
 
             cfg.m_chTAFlags[0] = TAFLAGS.HIALARM;
 
-            Assert.True(AppFixture.WaitFor(() => LoggedSinceStart().Count(e => e.category == ACT_CATEGORY.ERROR) > logged, 15), "the silenced message was not logged");
+            Assert.True(AppFixture.WaitFor(() => AppFixture.LoggedSince(m_Start).Count(e => e.category == ACT_CATEGORY.ERROR) > logged, 15), "the silenced message was not logged");
             Assert.Null(WaitForBoxBriefly(SYSTEM_ERRORS.ERROR_TA_TRIP));
         }
 
@@ -171,7 +161,7 @@ namespace GarsaRex.Tests
             Assert.Equal(STOPCODE.ALARM, cfg.m_StopCode.stopCode);
             Assert.Equal(MessageBoxIcon.Hand, (MessageBoxIcon)AppFixture.Field(box, "m_Icon"));
             Assert.Equal("Error", m_App.Get(() => box.Text));
-            Assert.Contains(LoggedSinceStart(), e => e.category == ACT_CATEGORY.ERROR && e.msg == "Channel 1 high alarm");
+            Assert.Contains(AppFixture.LoggedSince(m_Start), e => e.category == ACT_CATEGORY.ERROR && e.msg == "Channel 1 high alarm");
         }
     }
 }
