@@ -16,10 +16,10 @@ namespace GarsaRex.FileBrowser
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.Container components = null;
-        private System.Windows.Forms.Label lblNewFolderName;
-        private System.Windows.Forms.TextBox textFolderName;
-		private System.Windows.Forms.Button btnCreate;
-		private System.Windows.Forms.Button btnCancel;
+        protected System.Windows.Forms.Label lblNewFolderName;
+        protected System.Windows.Forms.TextBox textFolderName;
+		protected System.Windows.Forms.Button btnCreate;
+		protected System.Windows.Forms.Button btnCancel;
 		
 		public string m_strFolderName="";
 		
