@@ -22,7 +22,7 @@ namespace GarsaRex.AICalWizard
         private Label lblInstructions3;
         private Label lblInstructions4;
         private Label lblSimValue;
-        private NumericTextBox textValue;
+        protected NumericTextBox textValue;
         private Button HideMe;
         private Label lblValue;
         private Label label1;
@@ -34,6 +34,13 @@ namespace GarsaRex.AICalWizard
         /// back afterwards does not reopen it.
         /// </summary>
         private object m_LastFocusControl = null;
+        /// <summary>
+        /// The range the point is entered in and the step that waits for it; AICalWiz_Span sets
+        /// its own.
+        /// </summary>
+        protected float m_fMinPoint = -200.0f;
+        protected float m_fMaxPoint = -40.0f;
+        protected string m_strWaitStep = "AICalWiz_ZeroWait";
 
         protected override void Dispose( bool disposing )
         {
@@ -217,7 +224,7 @@ namespace GarsaRex.AICalWizard
         }
 
         /// <summary>
-        /// Opens the numeric prompt with a range of -200 to -40, then moves focus to the hidden
+        /// Opens the numeric prompt with the step's range, then moves focus to the hidden
         /// HideMe button. That move resets m_LastFocusControl, so the next click on the box prompts
         /// again.
         /// </summary>
@@ -230,7 +237,7 @@ namespace GarsaRex.AICalWizard
 
                 AICalWizard wizard = ((AICalWizard)this.Wizard);
                 // Nav buttons are updated only when the prompt reports a value was entered.
-                if (Input.GetNumericInput(-200.0f, -40.0f, 1, (Control)sender, wizard.m_JalreRo))
+                if (Input.GetNumericInput(m_fMinPoint, m_fMaxPoint, 1, (Control)sender, wizard.m_JalreRo))
                 {
                     this.UpdateNavButtons();
                 }
@@ -279,7 +286,7 @@ namespace GarsaRex.AICalWizard
             this.UpdateNavButtons();
         }
 
-        private void UpdateNavButtons()
+        protected virtual void UpdateNavButtons()
         {
             AICalWizard wizard = ((AICalWizard)this.Wizard);
             JalreRo.AI_CAL_TYPES type = wizard.m_JalreRo.m_CalData.type;
@@ -306,7 +313,7 @@ namespace GarsaRex.AICalWizard
             }
             else
             {
-                NextStep = "AICalWiz_ZeroWait";
+                NextStep = m_strWaitStep;
             }
         }
 
@@ -317,7 +324,7 @@ namespace GarsaRex.AICalWizard
             base.OnNext();
         }
 
-        private void SaveData()
+        protected virtual void SaveData()
         {
             AICalWizard wizard = ((AICalWizard)this.Wizard);
 
