@@ -638,7 +638,7 @@ public partial class TickLoop
                 }
                 else
                 {
-                    pband = (derATE * target) / thlimit;
+                    pband = (thlimit * target) / derATE;
                     if (m_JalreRo.IsSPDChamber() && channel == 7)
                     {
                         m_JalreRo.m_HumidityProbeThrottle = pband;

@@ -105,6 +105,20 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void InsideTheBandTheThrottleRisesWithTheErrorSoTheRunSettlesAtTheSetpoint()
+        {
+            Config cfg = m_App.Config;
+            EnterOnPad("textRampRate1", "0");
+            EnterOnPad("textNewSP1", "40");
+
+            ClickRun();
+
+            Assert.True(AppFixture.WaitFor(() => Math.Abs(cfg.GetPV(0) - 40f) < 1f, 60), "the chamber settled short of the setpoint");
+            WaitLoopSeconds(3);
+            Assert.InRange(cfg.GetPV(0), 39f, 41f);
+        }
+
+        [Fact]
         public void RunOnTheManualScreenNeedsMoreThanUnlockedAccess()
         {
             m_App.Config.m_AccessLevel = ACCESSLEVEL.UNLOCKED;
