@@ -405,9 +405,7 @@ namespace GarsaRex
 
 									float[] typedata = ReadTypeData(filebuff, ref pos, curtype);
 
-									if ((laststamp >= start) &&
-										(laststamp <= end) &&
-										((typedata != null) && (typedata.Length > 0)))
+									if ((typedata != null) && (typedata.Length > 0))
 									{
 										if (curtype == LOG_TYPE.RUNMODE)
 										{

@@ -143,6 +143,26 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AnExportThatStartsAfterAChangeCarriesTheValue()
+        {
+            Config cfg = m_App.Config;
+            CMInterface tbus = m_App.Form.m_TickLoop.TBus;
+            DataLogger logger = new DataLogger(ref cfg);
+            logger.TimerProc(ref tbus);
+            DateTime start = DateTime.Now;
+            for (int i = 1; i < 20; i++)
+            {
+                logger.TimerProc(ref tbus);
+            }
+
+            string[] lines = Export(new[] { AirSP }, start, DateTime.Now, 0.1f, "");
+
+            Assert.True(lines.Length >= 2 + 19, "the batch was not written");
+            string sp = cfg.CelToFar(cfg.GetSP(0), 0).ToString("F" + cfg.GetAIRes(0), CultureInfo.InvariantCulture);
+            Assert.All(lines.Skip(2), row => Assert.Equal(sp, row.Split(',')[1]));
+        }
+
+        [Fact]
         public void TheLoggerWritesItsDayFileAndUnchangedFieldsReadBack()
         {
             Config cfg = m_App.Config;
