@@ -1349,6 +1349,9 @@ namespace GarsaRex
                         textRampRate[ch].Text = m_JalreRo.FormatData(ch, JalreRo.FORMAT.RR, m_JalreRo.m_ManModeParams[ch].rampRate);
                     }
                     break;
+                case MANMODE_MSG.UPDATE_SP:
+                    textNewSP[param].Text = m_JalreRo.FormatData((byte)param, JalreRo.FORMAT.SP, m_JalreRo.m_ManModeParams[param].newSetPt);
+                    break;
                 case MANMODE_MSG.UPDATE_DEV:
                     {
                     }

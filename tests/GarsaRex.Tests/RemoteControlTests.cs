@@ -138,6 +138,22 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void ARemoteSetpointSurvivesLeavingTheManualScreen()
+        {
+            Config cfg = m_App.Config;
+            Assert.Equal("OK", Ask("SP 1,30"));
+            m_App.Run(() => AppFixture.Call(m_App.Form, "buManMode_Click", null, EventArgs.Empty));
+            Assert.Equal("OK", Ask("SP 1,35"));
+
+            m_App.Run(() => AppFixture.Call(m_App.Form, "buMain_Click", null, EventArgs.Empty));
+
+            Assert.Equal(35f, cfg.m_ManModeParams[0].newSetPt);
+            Assert.Equal("OK", Ask("MANRUN"));
+            Assert.True(AppFixture.WaitFor(() => cfg.GetSP(0) == 35f, 10));
+            Assert.Equal("35.0", Ask("SP? 1"));
+        }
+
+        [Fact]
         public void BadArgumentsAreRejectedWithTheirError()
         {
             Config cfg = m_App.Config;
