@@ -254,6 +254,7 @@ namespace GarsaRex
             if (m_TickLoop.m_JalreRo.IsTCPCompIOEnabled())
             {
                 m_CIOManager.StartServer(GarsaRex.ComputerIO.COMM_INTERFACE.TCP);
+                m_CIOManager.StartServer(GarsaRex.ComputerIO.COMM_INTERFACE.UDP);
             }
 
             if (m_TickLoop.m_JalreRo.IsCMCompIOEnabled())
@@ -342,6 +343,7 @@ namespace GarsaRex
             m_TickLoopThread.Join(5000);
 
             m_CIOManager.KillServer(GarsaRex.ComputerIO.COMM_INTERFACE.TCP);
+            m_CIOManager.KillServer(GarsaRex.ComputerIO.COMM_INTERFACE.UDP);
             m_CIOManager.KillServer(GarsaRex.ComputerIO.COMM_INTERFACE.CM_IO);
             m_CIOManager.KillServer(GarsaRex.ComputerIO.COMM_INTERFACE.HTTP);
 

@@ -502,6 +502,7 @@ namespace GarsaRex.Setup
 			// The servers read their settings when they start.
 			CIOManager cio = Program.GetMainForm().m_CIOManager;
 			RestartServer(cio, COMM_INTERFACE.TCP, checkTCP.Checked);
+			RestartServer(cio, COMM_INTERFACE.UDP, checkTCP.Checked);
 			RestartServer(cio, COMM_INTERFACE.HTTP, checkWebServer.Checked);
 			RestartServer(cio, COMM_INTERFACE.CM_IO, checkSerial.Checked);
 
