@@ -132,25 +132,47 @@ namespace GarsaRex.Tests
             });
         }
 
+        private static void ShowTab(SetupMode setup, int i)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(TabControlExtreme).GetMethod("button_Click", flags).Invoke(setup,
+                new object[] { typeof(TabControlExtreme).GetField("button" + (i + 1), flags).GetValue(setup), EventArgs.Empty });
+        }
+
+        /// <summary>Runs an action on a Setup page, then shows the tab and mode of before, reloaded.</summary>
+        private void OnSetupPage(int tab, Action<SetupMode> action)
+        {
+            MainForm.ViewMode before = m_App.Form.m_CurrentMode;
+            m_App.Run(() =>
+            {
+                AppFixture.Call(m_App.Form, "ChangeMode", MainForm.ViewMode.SetupMode);
+                SetupMode setup = (SetupMode)AppFixture.Field(m_App.Form, "m_SetupMode");
+                int shown = setup.ActivePanelIdx;
+                try
+                {
+                    ShowTab(setup, tab);
+                    action(setup);
+                }
+                finally
+                {
+                    ShowTab(setup, shown);
+                    setup.LoadData();
+                    AppFixture.Call(m_App.Form, "ChangeMode", before);
+                }
+            });
+        }
+
         [Fact]
         public void ControlParametersSavedToAFileOpenAgainOnThePage()
         {
             string path = m_App.Config.UserPath + "params_" + Guid.NewGuid().ToString("N") + ".prm";
             JalreRo.CtrlParams[] kept = (JalreRo.CtrlParams[])m_App.Config.m_CtrlParamSetup.Clone();
-            MainForm.ViewMode before = m_App.Form.m_CurrentMode;
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             try
             {
-                m_App.Run(() =>
+                OnSetupPage(1, setup =>
                 {
-                    AppFixture.Call(m_App.Form, "ChangeMode", MainForm.ViewMode.SetupMode);
-                    SetupMode setup = (SetupMode)AppFixture.Field(m_App.Form, "m_SetupMode");
-                    int tab = setup.ActivePanelIdx;
-                    Action<int> showTab = i => typeof(TabControlExtreme).GetMethod("button_Click", flags).Invoke(setup,
-                        new object[] { typeof(TabControlExtreme).GetField("button" + (i + 1), flags).GetValue(setup), EventArgs.Empty });
                     try
                     {
-                        showTab(1);
                         ControlParamsPage page = (ControlParamsPage)setup.ActivePanel;
                         TextBox heatBand = ((Collection<TextBox>)AppFixture.Field(page, "textHPB"))[0];
 
@@ -175,15 +197,41 @@ namespace GarsaRex.Tests
                     finally
                     {
                         Array.Copy(kept, m_App.Config.m_CtrlParamSetup, kept.Length);
-                        showTab(tab);
-                        setup.LoadData();
-                        AppFixture.Call(m_App.Form, "ChangeMode", before);
                     }
                 });
             }
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ResetOfAServiceMessageGivesItsFullIntervalAtSave()
+        {
+            JalreRo.Config cfg = m_App.Config;
+            JalreRo.ServiceMessage kept = cfg.m_ServiceMessage[0];
+            int left = cfg.m_SrvMsgTimeLeft[0];
+            JalreRo.ACCESSLEVEL level = cfg.m_AccessLevel;
+            cfg.m_ServiceMessage[0].type = JalreRo.SRV_MSG_TYPES.RUN_TIME;
+            cfg.m_ServiceMessage[0].interval = 100;
+            cfg.m_SrvMsgTimeLeft[0] = 3;
+            cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.FACTORY;
+            try
+            {
+                OnSetupPage(3, setup =>
+                {
+                    ((Button)AppFixture.Field(setup.ActivePanel, "btnReset1")).PerformClick();
+                    Assert.Equal("100h", ((TextBox)AppFixture.Field(setup.ActivePanel, "textNext1")).Text);
+                    setup.ActivePanel.SaveData();
+                    Assert.Equal(100, cfg.m_SrvMsgTimeLeft[0]);
+                });
+            }
+            finally
+            {
+                cfg.m_ServiceMessage[0] = kept;
+                cfg.m_SrvMsgTimeLeft[0] = left;
+                cfg.m_AccessLevel = level;
             }
         }
 

@@ -21,7 +21,6 @@ namespace GarsaRex.Setup
 
         bool[] bNeedReset = new bool[8];
         JalreRo.ServiceMessage[] m_ServiceMessage = new JalreRo.ServiceMessage[8];
-        int[] m_SrvMsgTimeLeft = new int[8];
 
         bool bLoading;
         private object m_LastFocusControl;
@@ -87,11 +86,9 @@ namespace GarsaRex.Setup
 
         public override void LoadData()
         {
-            // The page edits a private copy of the eight messages and their countdowns. m_JalreRo
-            // only changes in SaveData.
+            // The page edits a private copy of the eight messages. m_JalreRo only changes in
+            // SaveData.
             Array.Copy(m_JalreRo.m_ServiceMessage, m_ServiceMessage, m_ServiceMessage.Length);
-
-            Array.Copy(m_JalreRo.m_SrvMsgTimeLeft, m_SrvMsgTimeLeft, m_SrvMsgTimeLeft.Length);
 
             base.LoadData();
         }
@@ -100,8 +97,8 @@ namespace GarsaRex.Setup
             Array.Copy(m_ServiceMessage, m_JalreRo.m_ServiceMessage, m_ServiceMessage.Length);
 
             // Pending resets are applied only here. Calendar messages clear only the 24-hour
-            // timer. All other types also copy the countdown from LoadData and clear the run-time
-            // minutes.
+            // timer. All other types also restart the countdown at the message's interval and
+            // clear the run-time minutes.
             for (int i = 0; i < 8; i++)
             {
                 if (m_ServiceMessage[i].type == JalreRo.SRV_MSG_TYPES.CALENDAR)
@@ -116,9 +113,7 @@ namespace GarsaRex.Setup
                 {
                     if (bNeedReset[i])
                     {
-                        // This copies the countdown captured in LoadData. OnClickReset changes
-                        // only the text box, so this value is not the interval shown next to it.
-                        m_JalreRo.m_SrvMsgTimeLeft[i] = m_SrvMsgTimeLeft[i];
+                        m_JalreRo.m_SrvMsgTimeLeft[i] = m_ServiceMessage[i].interval;
                         m_JalreRo.m_ServiceRTMin[i] = 0;
                         m_JalreRo.m_i24HrSrvTimer[i] = 0;
                         bNeedReset[i] = false;
