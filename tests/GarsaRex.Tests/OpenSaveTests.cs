@@ -22,7 +22,7 @@ namespace GarsaRex.Tests
             target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
         }
 
-        private static GarsaRex.FileBrowser.FileBrowser Browser()
+        internal static GarsaRex.FileBrowser.FileBrowser Browser()
         {
             return (GarsaRex.FileBrowser.FileBrowser)typeof(Explorer).GetField("m_Browser", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
@@ -32,7 +32,7 @@ namespace GarsaRex.Tests
             return ((Collection<BrowserItem>)AppFixture.Field(browser, "m_BrowserItems")).Select(i => i.m_strName).ToArray();
         }
 
-        private static void Choose(GarsaRex.FileBrowser.FileBrowser browser, string name)
+        internal static void Choose(GarsaRex.FileBrowser.FileBrowser browser, string name)
         {
             ListView list = (ListView)AppFixture.Field(browser, "listFiles");
             Assert.NotEqual(IntPtr.Zero, list.Handle);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -232,6 +233,47 @@ namespace GarsaRex.Tests
                 cfg.m_ServiceMessage[0] = kept;
                 cfg.m_SrvMsgTimeLeft[0] = left;
                 cfg.m_AccessLevel = level;
+            }
+        }
+
+        [Fact]
+        public void RestoreShowsTheRestoredValuesOnThePageAtOnce()
+        {
+            // A removable drive as the README makes one: a folder, and a link to it named as the
+            // program names the drive.
+            Directory.CreateDirectory("Z:");
+            Process.Start("ln", "-s Z: 'Z:\\'").WaitForExit();
+            uint lightOff = m_App.Config.m_nLightAutoOff;
+            try
+            {
+                KeepingDataFiles(new[] { "TempCMConfig.cfg" }, () =>
+                {
+                    ZipProgress backup = new ZipProgress();
+                    m_App.Config.SystemBackup(Settings("BackupSettings", "Z:\\settings", backup));
+                    Assert.True(backup.m_bEnded);
+                    m_App.Config.m_nLightAutoOff = lightOff + 7;
+                    m_App.Config.SaveConfig();
+
+                    OnSetupPage(0, setup =>
+                    {
+                        TextBox textLightOff = (TextBox)AppFixture.Field(setup.ActivePanel, "textLightOff");
+                        Assert.Equal((lightOff + 7).ToString(), textLightOff.Text);
+                        m_App.Form.BeginInvoke((Action)(() =>
+                        {
+                            GarsaRex.FileBrowser.FileBrowser browser = OpenSaveTests.Browser();
+                            OpenSaveTests.Choose(browser, "settings.bak");
+                            AppFixture.Call(browser, "OnClick_OK", browser, EventArgs.Empty);
+                        }));
+                        AppFixture.Call(setup.ActivePanel, "OnClick_Restore", setup.ActivePanel, EventArgs.Empty);
+                        Assert.Equal(lightOff.ToString(), textLightOff.Text);
+                    });
+                });
+            }
+            finally
+            {
+                m_App.Config.m_nLightAutoOff = lightOff;
+                m_App.Config.SaveConfig();
+                Process.Start("rm", "-r Z: 'Z:\\'").WaitForExit();
             }
         }
 

@@ -621,6 +621,8 @@ namespace GarsaRex.Setup
                     ThreadPool.QueueUserWorkItem( new WaitCallback( m_JalreRo.SystemRestore ), rs );
                     progress.ShowDialog();
                     progress.Dispose();
+                    // The Setup pages show the restored configuration.
+                    ((TabControlExtreme)Parent).LoadData();
                 }
                 catch (ICSharpCode.SharpZipLib.Zip.ZipException ex)
                 {
