@@ -106,6 +106,7 @@ namespace GarsaRex.BackupWizard {
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+			this.Controls.Add(this.FinishInfo);
 			this.Controls.Add(this.Backup_FinishInfo);
 			this.IsFinished = true;
 			this.Name = "BackupWiz_Finish";
