@@ -154,6 +154,13 @@ namespace GarsaRex.Setup
 			base.SaveData();
 		}
 
+		public override void OnSetActive()
+		{
+			base.OnSetActive();
+			Program.GetMainForm().EnableOpenButton(false);
+			Program.GetMainForm().EnableSaveAsButton(false);
+		}
+
 		private void AddRow(string name, int tag)
 		{
 			ListViewItem lvi = new ListViewItem(name);
@@ -168,7 +175,7 @@ namespace GarsaRex.Setup
 
 		private void OnClick_Name(object sender, EventArgs e)
 		{
-			if (listNames.SelectedItems.Count == 0)
+			if (listNames.SelectedItems.Count == 0 || m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ACCESS_ADVANCED)
 			{
 				return;
 			}
