@@ -520,6 +520,8 @@ namespace GarsaRex.Setup
 		public override void OnSetActive()
 		{
 			base.OnSetActive();
+			Program.GetMainForm().EnableOpenButton(false);
+			Program.GetMainForm().EnableSaveAsButton(false);
 			OnUpdate();
 		}
 
