@@ -21,6 +21,7 @@ namespace GarsaRex.Setup
 
         bool[] bNeedReset = new bool[8];
         JalreRo.ServiceMessage[] m_ServiceMessage = new JalreRo.ServiceMessage[8];
+        int[] m_SrvMsgTimeLeft = new int[8];
 
         bool bLoading;
         private object m_LastFocusControl;
@@ -86,9 +87,11 @@ namespace GarsaRex.Setup
 
         public override void LoadData()
         {
-            // The page edits a private copy of the eight messages. m_JalreRo only changes in
-            // SaveData.
+            // The page edits a private copy of the eight messages and their countdowns. m_JalreRo
+            // only changes in SaveData.
             Array.Copy(m_JalreRo.m_ServiceMessage, m_ServiceMessage, m_ServiceMessage.Length);
+
+            Array.Copy(m_JalreRo.m_SrvMsgTimeLeft, m_SrvMsgTimeLeft, m_SrvMsgTimeLeft.Length);
 
             base.LoadData();
         }
