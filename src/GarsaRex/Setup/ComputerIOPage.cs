@@ -521,6 +521,8 @@ namespace GarsaRex.Setup
 		public override void OnSetActive()
 		{
 			base.OnSetActive();
+			Program.GetMainForm().EnableOpenButton(false);
+			Program.GetMainForm().EnableSaveAsButton(false);
 			OnUpdate();
 		}
 

@@ -100,8 +100,8 @@ namespace GarsaRex.Setup
             Array.Copy(m_ServiceMessage, m_JalreRo.m_ServiceMessage, m_ServiceMessage.Length);
 
             // Pending resets are applied only here. Calendar messages clear only the 24-hour
-            // timer. All other types also copy the countdown from LoadData and clear the run-time
-            // minutes.
+            // timer. All other types also restart the countdown at the message's interval and
+            // clear the run-time minutes.
             for (int i = 0; i < 8; i++)
             {
                 if (m_ServiceMessage[i].type == JalreRo.SRV_MSG_TYPES.CALENDAR)
@@ -116,9 +116,7 @@ namespace GarsaRex.Setup
                 {
                     if (bNeedReset[i])
                     {
-                        // This copies the countdown captured in LoadData. OnClickReset changes
-                        // only the text box, so this value is not the interval shown next to it.
-                        m_JalreRo.m_SrvMsgTimeLeft[i] = m_SrvMsgTimeLeft[i];
+                        m_JalreRo.m_SrvMsgTimeLeft[i] = m_ServiceMessage[i].interval;
                         m_JalreRo.m_ServiceRTMin[i] = 0;
                         m_JalreRo.m_i24HrSrvTimer[i] = 0;
                         bNeedReset[i] = false;
