@@ -323,11 +323,7 @@ namespace JalreRo
                   string fileFilter = "-.*[.]exe|.*[.]pdb|.*[.]dll|.*[.]lib|.*[.]sys";
                   string dirFilter = "Data";
 
-                  FileSystemScanner scanner = new FileSystemScanner(fileFilter, dirFilter);
-                  int nFiles = 0;
-                  scanner.ProcessFile = (sender, e) => nFiles++;
-                  scanner.Scan(DataPath, true);
-                  ((IProgressCallback)cb).Begin(0, nFiles);
+                  ((IProgressCallback)cb).Begin(0, ShipPrep_CountZipEntries(fileFilter, dirFilter));
 
                   FastZipEvents events = new FastZipEvents();
                   events.ProcessDirectory += cb.DirectoryProcessed;
@@ -397,11 +393,7 @@ namespace JalreRo
                         SaveCMConfigToFile("TempCMConfig.cfg");
                         string dirFilter = "Data|Log Files|User|Activity|Factory";
 
-                        FileSystemScanner scanner = new FileSystemScanner(fileFilter, dirFilter);
-                        int nFiles = 0;
-                        scanner.ProcessFile = (sender, e) => nFiles++;
-                        scanner.Scan(m_strRootDir, true);
-                        ((IProgressCallback)cb).Begin(0, nFiles);
+                        ((IProgressCallback)cb).Begin(0, ShipPrep_CountZipEntries(fileFilter, dirFilter));
 
                         FastZipEvents events = new FastZipEvents();
                         events.ProcessDirectory += cb.DirectoryProcessed;
@@ -416,6 +408,20 @@ namespace JalreRo
                   {
                         return false;
                   }
+            }
+
+            /// <summary>
+            /// The entries that a zip of the root folder with these filters reports to the progress
+            /// window, each of which moves its bar: every file, and every folder without files.
+            /// </summary>
+            private int ShipPrep_CountZipEntries(string fileFilter, string dirFilter)
+            {
+                  FileSystemScanner scanner = new FileSystemScanner(fileFilter, dirFilter);
+                  int nEntries = 0;
+                  scanner.ProcessFile = (sender, e) => nEntries++;
+                  scanner.ProcessDirectory += (sender, e) => { if (!e.HasMatchingFiles) nEntries++; };
+                  scanner.Scan(m_strRootDir, true);
+                  return nEntries;
             }
 
             private bool ShipPrep_Misc(IShipPrepProgressCallback cb)

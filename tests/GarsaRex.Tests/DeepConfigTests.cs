@@ -17,7 +17,7 @@ namespace GarsaRex.Tests
 
         public DeepConfigTests(AppFixture app) { m_App = app; }
 
-        private void InDeepConfig(Action<DeepConfig> action)
+        internal void InDeepConfig(Action<DeepConfig> action)
         {
             MainForm.ViewMode before = m_App.Form.m_CurrentMode;
             ACCESSLEVEL level = m_App.Config.m_AccessLevel;

@@ -4,9 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using GarsaRex.Progress;
-using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 using JalreRo;
 using Xunit;
@@ -123,31 +123,16 @@ namespace GarsaRex.Tests
             Assert.Equal(RUNMODE.RM, resumed.GetRunMode());
         }
 
-        /// <summary>Records what prepare-to-ship reports to its progress window.</summary>
-        private class ShipPrepRecorder : IShipPrepProgressCallback
-        {
-            public int m_nMajorSteps;
-            public int m_nFiles;
-            public string m_strCaption;
-            public string m_strResult;
-
-            public void IncrementMajorStep() { m_nMajorSteps++; }
-            public void FileProcessed(object sender, ScanEventArgs e) { m_nFiles++; }
-            public void DirectoryProcessed(object sender, DirectoryEventArgs e) { }
-            public void Begin(int minimum, int maximum) { }
-            public void Increment(int val) { }
-            public void End() { m_strResult = ""; }
-            public void EndWithError(string caption, string error) { m_strCaption = caption; m_strResult = error; }
-        }
-
         /// <summary>
-        /// Runs prepare-to-ship on the running configuration, with a "Hard Disk" folder in the
-        /// working folder when asked, and puts back the settings, folders and user files it
-        /// changes. The backup folder inside it is made here too: under Mono a relative backslash
-        /// path of several folders is not found, and is created as one folder of that literal
-        /// name, while files under it reach the real folders.
+        /// Runs prepare-to-ship from the configuration screen's button on the running
+        /// configuration, with a "Hard Disk" folder in the working folder when asked, checks it
+        /// while its progress window stands under the message it ends with, answers that, and puts
+        /// back the settings, folders and user files it changes. The backup folder inside it is
+        /// made here too: under Mono a relative backslash path of several folders is not found,
+        /// and is created as one folder of that literal name, while files under it reach the real
+        /// folders. Gives the message, the step the window showed and whether its bar was full.
         /// </summary>
-        private ShipPrepRecorder PrepareToShip(bool bHardDisk, Action<Config> check)
+        private (string message, int step, bool full) PrepareToShip(bool bHardDisk, Action<Config> check)
         {
             Config cfg = m_App.Config;
             string hardDisk = Path.GetFullPath("Hard Disk");
@@ -162,23 +147,45 @@ namespace GarsaRex.Tests
             TAConfig[] oldTA = (TAConfig[])cfg.m_TAConfig.Clone();
             uint[] oldRTMin = (uint[])cfg.m_RTMin.Clone();
             uint[] oldRunTimer = (uint[])cfg.m_ChRunTimer.Clone();
-            ShipPrepRecorder recorder = new ShipPrepRecorder();
-            IShipPrepProgressCallback oldCallback = cfg.m_ShipPrepProgress;
+            (string message, int step, bool full) end = (null, -1, false);
             try
             {
                 if (bHardDisk)
                 {
                     Directory.CreateDirectory(Path.Combine(hardDisk, "8200 Data", cfg.m_nSerialNum.ToString("D6")));
                 }
-                cfg.m_ShipPrepProgress = recorder;
-                Thread worker = new Thread(cfg.PrepareToShip);
-                worker.Start();
-                Assert.True(worker.Join(60000), "prepare-to-ship did not finish");
-                check(cfg);
+                new DeepConfigTests(m_App).InDeepConfig(deep =>
+                {
+                    // A run that stops without its message leaves the window open; it is closed
+                    // then, with no message given.
+                    Task answer = Task.Run(() =>
+                    {
+                        AppFixture.WaitFor(() => m_App.Get(() => Application.OpenForms.OfType<MsgBox>().Any()), 60);
+                        m_App.Run(() =>
+                        {
+                            ShipPrepProgressWindow window = Application.OpenForms.OfType<ShipPrepProgressWindow>().Single();
+                            ProgressBar bar = (ProgressBar)AppFixture.Field(window, "progressBar");
+                            MsgBox box = Application.OpenForms.OfType<MsgBox>().SingleOrDefault();
+                            end = (box == null ? null : (string)AppFixture.Field(box, "m_strText"), (int)AppFixture.Field(window, "m_MajorStep"), bar.Value == bar.Maximum);
+                            try
+                            {
+                                if (box != null)
+                                {
+                                    check(cfg);
+                                }
+                            }
+                            finally
+                            {
+                                (box ?? (Form)window).Close();
+                            }
+                        });
+                    });
+                    AppFixture.Call(deep, "OPT_PrepareToShip", deep, EventArgs.Empty);
+                    answer.Wait();
+                });
             }
             finally
             {
-                cfg.m_ShipPrepProgress = oldCallback;
                 shipDate.SetValue(cfg, oldShipDate);
                 cfg.m_AccessLevel = oldAccess;
                 m_App.Run(() => m_App.Form.UpdateStatusBar_Access());
@@ -203,7 +210,7 @@ namespace GarsaRex.Tests
                 CopyTree(backup, cfg.UserPath);
                 Directory.Delete(backup, true);
             }
-            return recorder;
+            return end;
         }
 
         /// <summary>Removes an empty folder by its literal name, which the IOMAP'd calls cannot reach.</summary>
@@ -234,7 +241,7 @@ namespace GarsaRex.Tests
             File.WriteAllText(kept, "kept");
             try
             {
-                ShipPrepRecorder recorder = PrepareToShip(true, c =>
+                (string message, int step, bool full) end = PrepareToShip(true, c =>
                 {
                     string serial = c.m_nSerialNum.ToString("D6");
                     string archive = Path.Combine(Path.GetFullPath("Hard Disk"), serial + ".bak");
@@ -258,10 +265,9 @@ namespace GarsaRex.Tests
                     Assert.InRange((DateTime)AppFixture.Field(c, "m_ShipDate"), m_Start, DateTime.Now);
                 });
 
-                Assert.Equal(4, recorder.m_nMajorSteps);
-                Assert.True(recorder.m_nFiles > 0);
-                Assert.Equal("Prepare to Ship", recorder.m_strCaption);
-                Assert.Equal("The unit is ready to ship.", recorder.m_strResult);
+                Assert.Equal(4, end.step);
+                Assert.True(end.full, "the last step did not fill the bar");
+                Assert.Equal("The unit is ready to ship.", end.message);
             }
             finally
             {
@@ -276,17 +282,16 @@ namespace GarsaRex.Tests
             Config cfg = m_App.Config;
             string program = cfg.UserPath + "tests1 ship.mzp";
             File.WriteAllText(program, "program");
-            ACCESSLEVEL access = cfg.m_AccessLevel;
             try
             {
-                ShipPrepRecorder recorder = PrepareToShip(false, c =>
+                (string message, int step, bool full) end = PrepareToShip(false, c =>
                 {
                     Assert.True(File.Exists(program), "a program was removed without a backup");
-                    Assert.Equal(access, c.m_AccessLevel);
+                    Assert.Equal(ACCESSLEVEL.FACTORY_WORKER, c.m_AccessLevel);
                 });
 
-                Assert.Equal(2, recorder.m_nMajorSteps);
-                Assert.Equal("The unit could not be prepared for shipping.", recorder.m_strResult);
+                Assert.Equal(2, end.step);
+                Assert.Equal("The unit could not be prepared for shipping.", end.message);
             }
             finally
             {

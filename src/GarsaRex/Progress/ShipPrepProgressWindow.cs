@@ -48,6 +48,7 @@ namespace GarsaRex.Progress
 
 		public void IncrementMajorStep()
 		{
+			initEvent.WaitOne();
 			Invoke(new MethodInvoker(DoMajorIncrement));
 		}
 
