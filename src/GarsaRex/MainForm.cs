@@ -1370,7 +1370,7 @@ namespace GarsaRex
 
                             switch (result)
                             {
-                                case DialogResult.Yes: this.m_DeepConfig.SaveToImage(); break;
+                                case DialogResult.Yes: this.m_DeepConfig.SaveToImage(); this.m_TickLoop.m_JalreRo.SaveConfig(); break;
                                 case DialogResult.No: this.m_DeepConfig.LoadFromImage(); break;
                                 // Cancel aborts the switch, so unsaved deep-config edits cannot be
                                 // left behind without a prompt.
