@@ -66,8 +66,11 @@ namespace GarsaRex.Tests
             }
         }
 
-        [Fact]
-        public void ActivityPageShowsTheCategoriesItsFilterLetThrough()
+        /// <summary>
+        /// Shows today's page of an activity folder of its own, sorted by time from the earliest,
+        /// and puts back the page's saved settings afterwards.
+        /// </summary>
+        private void OnActivityPage(Action<ActivityLogPage> action)
         {
             MemoryStream saved = new MemoryStream();
             m_App.Config.m_ActivityLogSettings.Write(new BinaryWriter(saved));
@@ -75,20 +78,12 @@ namespace GarsaRex.Tests
             {
                 InActivityFolder(dir => InSysInfo(sysinfo =>
                 {
-                    Assert.True(ActivityLog.Add("door opened\r\nby operator", ACT_CATEGORY.ERROR));
-                    Assert.True(ActivityLog.Add("program started", ACT_CATEGORY.RUN));
+                    m_App.Config.m_ActivityLogSettings.sortBy = ACT_SORT_BY.TIME;
+                    m_App.Config.m_ActivityLogSettings.ascending = ACT_SORT_ORDER.ASCENDING;
                     ShowTab(sysinfo, 3);
                     ActivityLogPage page = (ActivityLogPage)sysinfo.ActivePanel;
                     AppFixture.Call(page, "OnClick_Today", page, EventArgs.Empty);
-                    ((CheckBox)AppFixture.Field(page, "checkErrors")).Checked = true;
-                    ((CheckBox)AppFixture.Field(page, "checkRunTimes")).Checked = false;
-                    AppFixture.Call(page, "OnClick_FilterSettings", page, EventArgs.Empty);
-
-                    ListView list = (ListView)AppFixture.Field(page, "listActivity");
-                    string[] shown = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
-                    Assert.Contains("door opened by operator", shown);
-                    Assert.DoesNotContain("program started", shown);
-                    Assert.Equal(System.Drawing.Color.Red, list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text.StartsWith("door")).ForeColor);
+                    action(page);
                 }));
             }
             finally
@@ -97,6 +92,53 @@ namespace GarsaRex.Tests
                 m_App.Config.m_ActivityLogSettings.Read(new BinaryReader(saved));
                 m_App.Config.SaveRunTimeData(false);
             }
+        }
+
+        [Fact]
+        public void ActivityPageShowsTheCategoriesItsFilterLetThrough()
+        {
+            OnActivityPage(page =>
+            {
+                Assert.True(ActivityLog.Add("door opened\r\nby operator", ACT_CATEGORY.ERROR));
+                Assert.True(ActivityLog.Add("program started", ACT_CATEGORY.RUN));
+                ((CheckBox)AppFixture.Field(page, "checkErrors")).Checked = true;
+                ((CheckBox)AppFixture.Field(page, "checkRunTimes")).Checked = false;
+                AppFixture.Call(page, "OnClick_FilterSettings", page, EventArgs.Empty);
+
+                ListView list = (ListView)AppFixture.Field(page, "listActivity");
+                string[] shown = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                Assert.Contains("door opened by operator", shown);
+                Assert.DoesNotContain("program started", shown);
+                Assert.Equal(System.Drawing.Color.Red, list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text.StartsWith("door")).ForeColor);
+            });
+        }
+
+        [Fact]
+        public void TouchingAColumnSortsTheActivityByItAndTouchingItAgainTurnsTheOrderRound()
+        {
+            OnActivityPage(page =>
+            {
+                string[] logged = { "door opened", "zone 2 alarm", "alarm 2 set" };
+                foreach (string msg in logged)
+                {
+                    Assert.True(ActivityLog.Add(msg, ACT_CATEGORY.NOTIFY));
+                }
+                ((CheckBox)AppFixture.Field(page, "checkMisc")).Checked = true;
+                AppFixture.Call(page, "OnClick_FilterSettings", page, EventArgs.Empty);
+                ListView list = (ListView)AppFixture.Field(page, "listActivity");
+                Func<int, string[]> touch = column =>
+                {
+                    AppFixture.Call(page, "OnClick_Column", list, new ColumnClickEventArgs(column));
+                    return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).Where(logged.Contains).ToArray();
+                };
+
+                Assert.Equal(new[] { "alarm 2 set", "door opened", "zone 2 alarm" }, touch(1));
+                Assert.Equal(ACT_SORT_BY.MESSAGE, m_App.Config.m_ActivityLogSettings.sortBy);
+                Assert.Equal(new[] { "zone 2 alarm", "door opened", "alarm 2 set" }, touch(1));
+                Assert.Equal(ACT_SORT_ORDER.DESCENDING, m_App.Config.m_ActivityLogSettings.ascending);
+                Assert.Equal(new[] { "alarm 2 set", "zone 2 alarm", "door opened" }, touch(0));
+                Assert.Equal(ACT_SORT_BY.TIME, m_App.Config.m_ActivityLogSettings.sortBy);
+            });
         }
 
         [Fact]

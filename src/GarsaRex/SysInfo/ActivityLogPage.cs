@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
@@ -102,16 +103,19 @@ namespace GarsaRex.SysInfo
                 GarsaRex.ActivityLog.GetActivity(ref actLogList, ref m_ActivityLogSettings);
             }
             listActivity.Items.Clear();
-            //add new items
-            foreach (ActLogData entry in actLogList)
+            // The entries are shown sorted by the column and in the order that the settings hold.
+            IEnumerable<ActLogData> sorted = (m_ActivityLogSettings.sortBy == ACT_SORT_BY.MESSAGE) ? actLogList.OrderBy(entry => entry.msg) : actLogList.OrderBy(entry => entry.date);
+            if (m_ActivityLogSettings.ascending == ACT_SORT_ORDER.DESCENDING)
+            {
+                sorted = sorted.Reverse();
+            }
+            foreach (ActLogData entry in sorted)
             {
                 ListViewItem item = new ListViewItem();
                 item.Text = entry.date.ToString("HH:mm");
                 item.SubItems.Add(entry.msg);
                 item.ForeColor = CategoryColor(entry.category);
-                // Each entry goes to the top, so the list shows the entries in the reverse of the
-                // order GetActivity returned them.
-                listActivity.Items.Insert(0, item);
+                listActivity.Items.Add(item);
             }
         }
         private Color CategoryColor(ACT_CATEGORY category)
@@ -196,7 +200,16 @@ namespace GarsaRex.SysInfo
         }
         private void OnClick_Column(object sender, ColumnClickEventArgs e)
         {
-           
+            // The time column sorts by time, the description column by message; a second touch on
+            // the same column turns the order round.
+            ACT_SORT_BY sortBy = (e.Column == 0) ? ACT_SORT_BY.TIME : ACT_SORT_BY.MESSAGE;
+            if (sortBy == m_ActivityLogSettings.sortBy)
+            {
+                m_ActivityLogSettings.ascending = (m_ActivityLogSettings.ascending == ACT_SORT_ORDER.ASCENDING) ? ACT_SORT_ORDER.DESCENDING : ACT_SORT_ORDER.ASCENDING;
+            }
+            m_ActivityLogSettings.sortBy = sortBy;
+            UpdateActivity();
+            SaveLogSettings();
         }
 
         object m_LastFocusControl;
