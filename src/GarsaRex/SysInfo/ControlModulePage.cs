@@ -102,7 +102,7 @@ namespace GarsaRex.SysInfo
         {
             base.InternationalificationizeText();
             colDevice.Text = Lang.GetString("DEVICE");
-            colVersion.Text = Lang.GetString("VERSION");
+            colVersion.Text = Lang.GetString("MODULE_VERSION");
             colOutputs.Text = Lang.GetString("DIGITAL_OUTPUT");
         }
 
