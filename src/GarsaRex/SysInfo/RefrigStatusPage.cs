@@ -34,6 +34,7 @@ namespace GarsaRex.SysInfo
 		private System.Windows.Forms.Button btnLSRefrigerantInfo;
 		private System.Windows.Forms.Panel panelHighStage;
 		private System.Windows.Forms.Button btnHSRefrigerantInfo;
+		private System.Windows.Forms.Button btnPulseCounts;
 		private System.Windows.Forms.TextBox textHSRunTime;
 		private System.Windows.Forms.Label lblHSDischargeTemp;
 		private System.Windows.Forms.Label lblHSDischargePressure;
@@ -574,6 +575,13 @@ namespace GarsaRex.SysInfo
 			info.ShowDialog();
 			info.Dispose();
 		}
+
+		private void OnClick_PulseCounts(object sender, EventArgs e)
+		{
+			PulseCountsDlg counts = new PulseCountsDlg(m_JalreRo);
+			counts.ShowDialog();
+			counts.Dispose();
+		}
 		#endregion Event Handlers
 
 		protected override void Dispose( bool disposing )
@@ -609,6 +617,7 @@ namespace GarsaRex.SysInfo
 			this.lblLowStageCompressor = new System.Windows.Forms.Label();
 			this.panelHighStage = new System.Windows.Forms.Panel();
 			this.btnHSRefrigerantInfo = new System.Windows.Forms.Button();
+			this.btnPulseCounts = new System.Windows.Forms.Button();
 			this.textHSRunTime = new System.Windows.Forms.TextBox();
 			this.lblHSDischargeTemp = new System.Windows.Forms.Label();
 			this.lblHSDischargePressure = new System.Windows.Forms.Label();
@@ -877,6 +886,16 @@ namespace GarsaRex.SysInfo
 			this.btnHSRefrigerantInfo.TabIndex = 29;
 			this.btnHSRefrigerantInfo.Text = "Refrigerant Info...";
 			this.btnHSRefrigerantInfo.Click += new System.EventHandler(this.OnClick_HSInfo);
+			// 
+			// btnPulseCounts
+			// 
+			this.btnPulseCounts.BackColor = System.Drawing.Color.WhiteSmoke;
+			this.btnPulseCounts.Location = new System.Drawing.Point(286, 308);
+			this.btnPulseCounts.Name = "btnPulseCounts";
+			this.btnPulseCounts.Size = new System.Drawing.Size(90, 23);
+			this.btnPulseCounts.TabIndex = 30;
+			this.btnPulseCounts.Text = "Pulse Counts...";
+			this.btnPulseCounts.Click += new System.EventHandler(this.OnClick_PulseCounts);
 			// 
 			// textHSRunTime
 			// 
@@ -1463,6 +1482,7 @@ namespace GarsaRex.SysInfo
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+			this.Controls.Add(this.btnPulseCounts);
 			this.Controls.Add(this.textOnDelayCounter);
 			this.Controls.Add(this.panelTemperature);
 			this.Controls.Add(this.panelHumidity);
