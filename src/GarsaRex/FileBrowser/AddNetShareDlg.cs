@@ -105,6 +105,7 @@ namespace GarsaRex.FileBrowser
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnOK.ForeColor = System.Drawing.Color.Black;
             this.btnOK.Location = new System.Drawing.Point(94, 196);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(84, 30);
@@ -115,6 +116,7 @@ namespace GarsaRex.FileBrowser
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnCancel.ForeColor = System.Drawing.Color.Black;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(221, 196);
             this.btnCancel.Name = "btnCancel";

@@ -104,6 +104,7 @@ namespace GarsaRex.FileBrowser
             // btnOK
             // 
             btnOK.BackColor = System.Drawing.Color.WhiteSmoke;
+            btnOK.ForeColor = System.Drawing.Color.Black;
             btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             btnOK.Location = new System.Drawing.Point(80, 124);
             btnOK.Name = "btnOK";
@@ -113,6 +114,7 @@ namespace GarsaRex.FileBrowser
             // btnCancel
             // 
             btnCancel.BackColor = System.Drawing.Color.WhiteSmoke;
+            btnCancel.ForeColor = System.Drawing.Color.Black;
             btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             btnCancel.Location = new System.Drawing.Point(184, 124);
             btnCancel.Name = "btnCancel";

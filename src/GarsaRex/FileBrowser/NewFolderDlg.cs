@@ -67,6 +67,7 @@ namespace GarsaRex.FileBrowser
 			textFolderName.GotFocus += new System.EventHandler(GotFocus_FolderName);
 			
 			btnCreate.BackColor = System.Drawing.Color.WhiteSmoke;
+			btnCreate.ForeColor = System.Drawing.Color.Black;
 			btnCreate.DialogResult = System.Windows.Forms.DialogResult.OK;
 			btnCreate.Location = new System.Drawing.Point(71, 63);
 			btnCreate.Name = "btnCreate";
@@ -75,6 +76,7 @@ namespace GarsaRex.FileBrowser
 			btnCreate.Text = "Create";
 			
 			btnCancel.BackColor = System.Drawing.Color.WhiteSmoke;
+			btnCancel.ForeColor = System.Drawing.Color.Black;
 			btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			btnCancel.Location = new System.Drawing.Point(169, 63);
 			btnCancel.Name = "btnCancel";
