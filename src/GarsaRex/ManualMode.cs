@@ -1201,16 +1201,16 @@ namespace GarsaRex
 
         private void textManMode_GotFocus(object sender, System.EventArgs e)
         {
-            // Opening the numeric keypad and then moving focus to HideMe re-fires GotFocus;
-            // m_LastSender stops the same box from reopening the keypad in a loop until HideMe
-            // clears it.
+            // The box gets the focus back as the numeric keypad closes, which re-fires GotFocus;
+            // m_LastSender stops the same box from reopening the keypad until it has closed.
             if (m_LastSender != sender)
             {
                 m_LastSender = sender;
                 UserInput.Input.GetNumericInput((Control)sender, m_JalreRo);
-                // Focus goes to the hidden button so the text box can be tapped again later and
-                // raise GotFocus.
-                HideMe.Focus();
+                // The hidden button becomes the active control (it cannot take the focus while
+                // hidden), so the text box can be tapped again later and raise GotFocus.
+                ActiveControl = HideMe;
+                m_LastSender = null;
             }
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GarsaRex.UserInput;
 using JalreRo;
@@ -58,14 +60,29 @@ namespace GarsaRex.Tests
                     pad.JalreRo = m_App.Config;
                     pad.AutoRange = true;
                     typeof(NumericPanel).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(pad, new object[] { null, EventArgs.Empty });
-                    foreach (char key in keys)
-                    {
-                        string button = key == '.' ? "buDot" : "num" + key;
-                        AppFixture.Call(pad, key == '.' ? "buDot_Click" : "number_Click", AppFixture.Field(pad, button), EventArgs.Empty);
-                    }
-                    AppFixture.Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                    PressKeys(pad, keys);
                 }
             });
+        }
+
+        private static void PressKeys(NumericPanel pad, string keys)
+        {
+            foreach (char key in keys)
+            {
+                string button = key == '.' ? "buDot" : "num" + key;
+                AppFixture.Call(pad, key == '.' ? "buDot_Click" : "number_Click", AppFixture.Field(pad, button), EventArgs.Empty);
+            }
+            AppFixture.Call(pad, "buEnter_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Touches an entry box, then types keys on the numeric pad its touch opens.</summary>
+        private void TouchAndEnter(string box, string keys)
+        {
+            m_App.Form.BeginInvoke((Action)(() => AppFixture.Call(ScreenBox(box), "WndProc", Message.Create(ScreenBox(box).Handle, 0x0201, IntPtr.Zero, IntPtr.Zero))));
+            NumericPanel pad = null;
+            Assert.True(AppFixture.WaitFor(() => (pad = m_App.Get(() => Application.OpenForms.OfType<NumericPanel>().FirstOrDefault(p => p.Visible))) != null, 10), "the touch did not open the pad");
+            m_App.Run(() => PressKeys(pad, keys));
+            Assert.True(AppFixture.WaitFor(() => !m_App.Get(() => pad.Visible), 5), "the pad did not close");
         }
 
         private void ClickRun()
@@ -102,6 +119,16 @@ namespace GarsaRex.Tests
 
             Assert.Equal(RUNMODE.STOP, cfg.GetRunMode());
             Assert.Equal(STOPCODE.STOPKEY, cfg.m_StopCode.stopCode);
+        }
+
+        [Fact]
+        public void TheSameBoxTakesASecondValueByASecondTouch()
+        {
+            TouchAndEnter("textNewSP1", "40");
+            Thread.Sleep(1500); // the focus a box gets back within a second of its pad closing is no touch
+            TouchAndEnter("textNewSP1", "20");
+
+            Assert.StartsWith("20.0", m_App.Get(() => ScreenBox("textNewSP1").Text));
         }
 
         [Fact]

@@ -114,9 +114,10 @@ namespace GarsaRex.ExportWizard
 			if (m_LastFocusControl != sender)
 			{
 				m_LastFocusControl = sender;
-				// Focus is moved away from the text box so the dialog owns input and the box can
-				// be tapped again later.
-				HideMe.Focus();
+				// The hidden button becomes the active control (it cannot take the focus while
+				// hidden), so the box does not get the focus back as the selector closes and can be
+				// tapped again later.
+				ActiveControl = HideMe;
 
 				DateTimeSelector dateTime = new DateTimeSelector( m_StartDate, false, wizard.m_JalreRo );
 
@@ -144,7 +145,7 @@ namespace GarsaRex.ExportWizard
 			if (m_LastFocusControl != sender)
 			{
 				m_LastFocusControl = sender;
-				HideMe.Focus();
+				ActiveControl = HideMe;
 
 				DateTimeSelector dateTime = new DateTimeSelector( m_EndDate, false, wizard.m_JalreRo );
 
