@@ -224,9 +224,9 @@ namespace GarsaRex.AICalWizard
         }
 
         /// <summary>
-        /// Opens the numeric prompt with the step's range, then moves focus to the hidden
-        /// HideMe button. That move resets m_LastFocusControl, so the next click on the box prompts
-        /// again.
+        /// Opens the numeric prompt with the step's range, then makes the hidden HideMe button the
+        /// active control (it cannot take the focus while hidden) and resets m_LastFocusControl,
+        /// so the next click on the box prompts again.
         /// </summary>
         private void OnSetFocus(object sender, EventArgs e)
         {
@@ -241,7 +241,8 @@ namespace GarsaRex.AICalWizard
                 {
                     this.UpdateNavButtons();
                 }
-                this.HideMe.Focus();
+                this.ActiveControl = this.HideMe;
+                m_LastFocusControl = null;
             }
         }
 

@@ -108,7 +108,8 @@ namespace GarsaRex.AOCalWizard
 					UpdateNavButtons();
 				}
 
-				this.HideMe.Focus();
+				this.ActiveControl = this.HideMe;
+				m_LastFocusControl = null;
 			}
 		}
 

@@ -75,9 +75,10 @@ namespace GarsaRex.AOCalWizard
 
 					UpdateNavButtons();
 				}
-				// Moving focus to the hidden button lets textCounts raise GotFocus again, and
-				// HideMe_GotFocus clears the guard.
-				HideMe.Focus();
+				// The hidden button becomes the active control (it cannot take the focus while
+				// hidden) and the guard is cleared, so textCounts raises GotFocus again.
+				ActiveControl = HideMe;
+				m_LastFocusControl = null;
 			}
 		}
 

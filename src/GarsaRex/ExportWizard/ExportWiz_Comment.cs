@@ -99,7 +99,7 @@ namespace GarsaRex.ExportWizard {
 			//GotFocus can get called quite often.  This prevents recursion
 			if( m_LastFocusControl != sender ) {
 				m_LastFocusControl = sender;
-				this.HideMe.Focus();
+				this.ActiveControl = this.HideMe;
 				Input.GetTextInput((Control)sender);
 				// Cleared after input returns, so a later tap on the box opens input again.
 				m_LastFocusControl = null;

@@ -124,7 +124,7 @@ namespace GarsaRex.Programming.ProgramWizard
 			if (m_LastFocusControl != sender)
 			{
 				m_LastFocusControl = sender;
-				this.HideMe.Focus();
+				this.ActiveControl = this.HideMe;
 				Input.GetTextInput((Control)sender);
 				m_LastFocusControl = null;
 			}
