@@ -463,6 +463,7 @@ namespace GarsaRex
 			ProgramWizard wiz = new ProgramWizard(m_JalreRo);
 			wiz.m_Profile = m_Profile;
 			wiz.m_ProgramPath = m_strFilePath;
+			wiz.m_bEditInterval = !bInsert;
 			// The interval's first page, as when the wizard adds an interval itself.
 			if (m_JalreRo.m_RTParams.humAvail)
 				wiz.FirstStepName = "PrgWiz_Humidity";

@@ -111,6 +111,73 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void EditingAnIntervalKeepsTheValuesLeftAlone()
+        {
+            string path = m_App.Config.UserPath + "edit_" + Guid.NewGuid().ToString("N") + ".mzp";
+            try
+            {
+                Profile profile = Intervals(2);
+                Interval first = profile.GetInterval(1);
+                first.m_nMinutes = 10;
+                first.m_bHumidity = true;
+                first.m_fInitVal[0] = 25f;
+                first.m_fInitVal[1] = 50f;
+                first.m_fFinalVal[0] = 60f;
+                first.m_fFinalVal[1] = 80f;
+                Interval second = profile.GetInterval(2);
+                second.m_nMinutes = 10;
+                second.m_bPTC = true;
+                second.m_fInitVal[0] = 60f;
+                second.m_fInitVal[1] = 80f;
+                second.m_fFinalVal[0] = second.m_fFinalVal[2] = 10f;
+                Assert.True(profile.Save(path));
+
+                ProgramMode prog = null;
+                m_App.Run(() =>
+                {
+                    prog = new ProgramMode(m_App.Form);
+                    AppFixture.Call(prog, "LoadProgram", path);
+                    AppFixture.Call(prog, "FillList");
+                    ListView list = (ListView)AppFixture.Field(prog, "listIntervals");
+                    Assert.NotEqual(IntPtr.Zero, list.Handle);
+                    list.Items[0].Selected = true;
+                });
+                m_App.Form.BeginInvoke((Action)(() => AppFixture.Call(prog, "OnClick_Edit", prog, EventArgs.Empty)));
+                ProgramWizard wiz = null;
+                Assert.True(AppFixture.WaitFor(() => (wiz = m_App.Get(() => Application.OpenForms.OfType<ProgramWizard>().FirstOrDefault())) != null, 20), "Edit opened no wizard");
+                m_App.Run(() =>
+                {
+                    for (int n = 0; n < 40 && !(Current(wiz) is PrgWiz_Finish); n++)
+                    {
+                        BaseStep step = Current(wiz);
+                        if (step is PrgWiz_Time && wiz.m_Profile.CurrentInterval.m_nIndex == 1)
+                        {
+                            Control<TextBox>(step, "textMinute").Text = "20";
+                        }
+                        AppFixture.Call(step, "DoNext");
+                        Assert.NotSame(step, Current(wiz));
+                    }
+                    AppFixture.Call(Current(wiz), "DoFinish");
+                });
+                Assert.True(AppFixture.WaitFor(() => m_App.Get(() => !Application.OpenForms.OfType<ProgramWizard>().Any()), 10), "the wizard did not close");
+
+                Profile saved = new Profile();
+                Assert.True(saved.Load(path));
+                first = saved.GetInterval(1);
+                second = saved.GetInterval(2);
+                Assert.Equal(20, first.m_nMinutes);
+                Assert.Equal(new[] { 25f, 50f, 60f, 80f }, new[] { first.m_fInitVal[0], first.m_fInitVal[1], first.m_fFinalVal[0], first.m_fFinalVal[1] });
+                Assert.True(first.m_bHumidity);
+                Assert.True(second.m_bPTC);
+                Assert.Equal(new[] { 10f, 10f }, new[] { second.m_fFinalVal[0], second.m_fFinalVal[2] });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void InsertingRenumbersTheIntervalsAndKeepsLoopTargets()
         {
             Profile profile = Intervals(4);

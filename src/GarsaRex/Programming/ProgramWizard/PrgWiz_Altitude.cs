@@ -88,6 +88,7 @@ namespace GarsaRex.Programming.ProgramWizard
 			this.Size = new System.Drawing.Size(490, 249);
 			this.StepDescription = "Specify if you wish to control Altitude.";
 			this.StepTitle = "Altitude Setup";
+			this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
 			this.panel1.ResumeLayout(false);
 			this.ResumeLayout(false);
 
@@ -111,6 +112,13 @@ namespace GarsaRex.Programming.ProgramWizard
             this.StepTitle = title;
             this.StepDescription = desc;
         }
+
+		private void OnShowStep(object sender, ShowStepEventArgs e)
+		{
+			ProgramWizard pw = (ProgramWizard)Wizard;
+			radioYes.Checked = pw.m_Profile.CurrentInterval.m_bAltitude;
+			radioNo.Checked = !pw.m_Profile.CurrentInterval.m_bAltitude;
+		}
 
 		/// <summary>
 		/// Called when the user clicks the "Back" button.

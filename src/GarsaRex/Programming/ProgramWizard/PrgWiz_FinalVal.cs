@@ -242,8 +242,8 @@ namespace GarsaRex.Programming.ProgramWizard
         private bool[] m_bChannels = new bool[4];
 
         /// <summary>
-        /// True until the first show, so the boxes start from the interval's initial values rather
-        /// than its final ones.
+        /// True until the first show, so the boxes of a new interval start from its initial values
+        /// rather than its final ones.
         /// </summary>
         private bool m_bFirstInit = true;
 
@@ -390,9 +390,9 @@ namespace GarsaRex.Programming.ProgramWizard
         {
             ProgramWizard wizard = (ProgramWizard)Wizard;
 
-            // First show seeds the boxes from the initial values (FORMAT.IV); later shows reload
-            // the stored final values.
-            if (m_bFirstInit)
+            // First show of a new interval seeds the boxes from the initial values (FORMAT.IV);
+            // later shows and an edited interval load the stored final values.
+            if (m_bFirstInit && !wizard.m_bEditInterval)
             {
                 for (byte i = 0; i < 4; i++)
                 {

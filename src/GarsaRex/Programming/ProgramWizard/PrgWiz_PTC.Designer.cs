@@ -86,6 +86,7 @@ namespace GarsaRex.Programming.ProgramWizard
             this.Size = new System.Drawing.Size(490, 249);
             this.StepDescription = "Specify whether you wish to control Product or Air Temperature.";
             this.StepTitle = "Product Temperature Control (PTC) Setup";
+            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
 

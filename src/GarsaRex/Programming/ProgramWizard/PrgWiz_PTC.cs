@@ -20,6 +20,13 @@ namespace GarsaRex.Programming.ProgramWizard
             StepDescription = desc;
         }
 
+        private void OnShowStep(object sender, ShowStepEventArgs e)
+        {
+            ProgramWizard pw = ((ProgramWizard)Wizard);
+            radioYes.Checked = pw.m_Profile.CurrentInterval.m_bPTC;
+            radioNo.Checked = !pw.m_Profile.CurrentInterval.m_bPTC;
+        }
+
         protected override void OnBack()
         {
 	        ProgramWizard pw = ((ProgramWizard)Wizard);

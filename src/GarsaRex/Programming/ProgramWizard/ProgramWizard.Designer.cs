@@ -9,6 +9,7 @@ namespace GarsaRex.Programming.ProgramWizard
         public Profile m_Profile = new Profile();
         public JalreRo.Config m_JalreRo;
         public string m_ProgramPath;
+        public bool m_bEditInterval;
 
         /// <summary>
         /// Required designer variable.
