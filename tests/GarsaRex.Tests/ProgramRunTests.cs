@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GarsaRex.Programming;
 using JalreRo;
@@ -154,6 +155,53 @@ namespace GarsaRex.Tests
             Assert.True(AppFixture.WaitFor(() => cfg.GetRunMode() == RUNMODE.STOP, 15), "the program did not end");
             Assert.Equal(STOPCODE.ENDOFTEST, cfg.m_StopCode.stopCode);
             Assert.Equal(0u, cfg.m_ProgramTimeLeft);
+        }
+
+        [Fact]
+        public void AProgramResumedAfterAPowerFailureRampsOnFromItsSetPoint()
+        {
+            Config cfg = m_App.Config;
+            PowerFail oldPwrFail = cfg.m_PwrFail;
+            Profile profile = new Profile();
+            profile.AppendInterval();
+            profile.CurrentInterval.m_nMinutes = 1;
+            profile.CurrentInterval.m_fInitVal[0] = 40f;
+            profile.CurrentInterval.m_fFinalVal[0] = 10f;
+            profile.m_bChActive[0] = true;
+            Assert.True(profile.Save(m_strPath));
+            RunProgram(m_strPath, 1, false, DateTime.Now);
+            Assert.True(AppFixture.WaitFor(() => cfg.GetRunMode() == RUNMODE.RP && cfg.GetSP(0) < 38f, 15), "the program did not ramp");
+
+            Config restarted;
+            try
+            {
+                cfg.m_PwrFail.pfr_enabled = 1;
+                cfg.m_PwrFail.recoveryTime = 1;
+                cfg.m_PwrFail.recoveryMode = 2;
+                cfg.SaveConfig();
+                lock (typeof(Config).GetField("RunTimeDataFileLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cfg))
+                {
+                    cfg.SaveRunTimeData(false);
+                    Thread.Sleep(1500);
+                    restarted = new Config();
+                }
+            }
+            finally
+            {
+                cfg.m_PwrFail = oldPwrFail;
+                cfg.m_AccessLevel = m_OldAccess;
+                cfg.SaveConfig();
+            }
+            Assert.Equal(RUNMODE.RP_DLY, restarted.GetRunMode());
+            float saved = restarted.GetSP(0);
+            restarted.SetRunTimeParams();
+            CMInterface tbus = new CMInterface();
+            tbus.m_SecCounter = 1;
+
+            new ProgramExecute(restarted, tbus).ExecuteProgram();
+
+            Assert.Equal(RUNMODE.RP, restarted.GetRunMode());
+            Assert.InRange(restarted.GetSP(0), saved - 1.5f, saved - 0.1f);
         }
 
         [Fact]

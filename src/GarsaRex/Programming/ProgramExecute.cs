@@ -158,6 +158,8 @@ namespace GarsaRex.Programming
 			StartInterval = 0;
 			m_JalreRo.m_DelayedStart.bDelay = false;
 
+			// Run's first set point follows the saved interval's ramp, which a resume goes on with.
+			m_JalreRo.CalcIntervalRampRates();
 			m_JalreRo.Run(RUNMODE.RP);
 			if (!LoadProgram())
 				return;
