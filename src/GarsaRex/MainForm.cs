@@ -1489,8 +1489,6 @@ namespace GarsaRex
 
                         this.EnableSaveButton(false);
                         this.EnableOpenButton(true);
-                        // Save As is offered in program mode only from access level 3 upward.
-                        this.EnableSaveAsButton((byte)m_TickLoop.m_JalreRo.m_AccessLevel >= 3);
 
                         this.m_ProgMode.BackColor = this.ThemeBackground;
                         this.m_ProgMode.BringToFront();

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 using GarsaRex.FileBrowser;
@@ -16,7 +17,7 @@ namespace GarsaRex
 	public class ProgramMode : UserControl
 	{
 		/// <summary>
-		/// Editing and saving programs needs access level 3, as Save As in MainForm does.
+		/// Editing and saving programs, Save As too, needs access level 3.
 		/// </summary>
 		private const byte EDIT_LEVEL = 3;
 		private static readonly string[] m_strExtensions = { ".mzp" };
@@ -246,6 +247,7 @@ namespace GarsaRex
 			btnEdit.Enabled = bEdit;
 			btnDelete.Enabled = bEdit;
 			m_MainForm.EnableSaveButton(m_bProfileChanged && bEdit);
+			m_MainForm.EnableSaveAsButton(bEdit);
 		}
 
 		/// <summary>
@@ -305,7 +307,7 @@ namespace GarsaRex
 		public void OnSaveAsClick()
 		{
 			string path = m_strFilePath;
-			if (Explorer.Save(BROWSER_ACCESS.Local, m_strExtensions, m_JalreRo, ref path))
+			if (CanEdit() && Explorer.Save(BROWSER_ACCESS.Local, m_strExtensions, m_JalreRo, ref path))
 			{
 				if (!path.ToLower().EndsWith(".mzp"))
 				{
@@ -348,11 +350,11 @@ namespace GarsaRex
 		{
 			ColumnHeader[] colChans = { colChan1, colChan2, colChan3, colChan4 };
 
-			lblProgram.Text = Lang.GetString("IDS_PROFILE") + ": " + m_strFilePath.Substring(m_strFilePath.LastIndexOf('\\') + 1);
+			lblProgram.Text = Lang.GetString("IDS_PROFILE") + ": " + Path.GetFileName(m_strFilePath);
 			colTime.Text = Lang.GetString("TIME");
 			for (int ch = 0; ch < 4; ch++)
 			{
-				colChans[ch].Text = m_JalreRo.m_bActChannels[ch] ? m_JalreRo.m_AIConfig[ch].name : "";
+				colChans[ch].Text = m_Profile.m_bChActive[ch] ? m_JalreRo.m_AIConfig[ch].name : "";
 			}
 
 			listIntervals.BeginUpdate();
@@ -363,7 +365,7 @@ namespace GarsaRex
 				lvi.SubItems.Add(string.Format("{0:D2}:{1:D2}:{2:D2}", interval.m_nHours, interval.m_nMinutes, interval.m_nSeconds));
 				for (byte ch = 0; ch < 4; ch++)
 				{
-					lvi.SubItems.Add(m_JalreRo.m_bActChannels[ch] ? m_JalreRo.FormatData(ch, JalreRo.FORMAT.FV, interval.m_fFinalVal[ch], 0) : "");
+					lvi.SubItems.Add(m_Profile.m_bChActive[ch] ? m_JalreRo.FormatData(ch, JalreRo.FORMAT.FV, interval.m_fFinalVal[ch], 0) : "");
 				}
 				lvi.SubItems.Add((interval.m_nNextInterval != interval.m_nIndex + 1) ? string.Format("{0:D} x{1:D}", interval.m_nNextInterval, interval.m_nNumOfLoops) : "");
 				listIntervals.Items.Add(lvi);

@@ -79,6 +79,7 @@ namespace GarsaRex.Tests
                     profile.AppendInterval();
                     profile.CurrentInterval.m_nMinutes = 10;
                     profile.CurrentInterval.m_fFinalVal[0] = 40f;
+                    profile.m_bChActive[0] = true;
                     profile.InsertInterval();
                     profile.CurrentInterval.m_nNextInterval = 1;
                     profile.CurrentInterval.m_nNumOfLoops = 4;
