@@ -13,6 +13,8 @@ namespace GarsaRex
 	public class ProgramStatus : UserControl
 	{
 		private JalreRo.Config m_JalreRo;
+		private Profile m_Profile = new Profile();
+		private string m_strStartProg = "";
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblState;
@@ -230,7 +232,21 @@ namespace GarsaRex
 		{
 			JalreRo.RUNMODE mode = m_JalreRo.GetRunMode();
 			Interval interval = m_JalreRo.m_CurInterval;
+			uint nTime = m_JalreRo.m_ProgramTime;
+			uint nTimeLeft = m_JalreRo.m_ProgramTimeLeft;
 			bool bProgram = (mode == JalreRo.RUNMODE.RP || mode == JalreRo.RUNMODE.HP || mode == JalreRo.RUNMODE.RP_DLY);
+
+			// While a delayed start waits, its program shows as it will start, not the last run;
+			// the program file is read once a wait.
+			if (mode == JalreRo.RUNMODE.RP_DLY && m_JalreRo.m_DelayedStart.bDelay)
+			{
+				if (m_strStartProg != m_JalreRo.m_DelayedStart.progName && m_Profile.Load(m_JalreRo.m_DelayedStart.progName))
+					m_strStartProg = m_JalreRo.m_DelayedStart.progName;
+				interval = m_Profile.GetInterval(m_JalreRo.m_DelayedStart.starting_int) ?? interval;
+				nTime = nTimeLeft = ProgramExecute.ProgramSeconds(m_Profile, m_JalreRo.m_DelayedStart.starting_int);
+			}
+			else
+				m_strStartProg = "";
 
 			switch (mode)
 			{
@@ -258,7 +274,7 @@ namespace GarsaRex
 			// The progress bar shows the program's file name without its folder.
 			string strProgram = bProgram ? m_JalreRo.m_strRunningProgName : "";
 			progressProgram.Program = strProgram.Substring(strProgram.LastIndexOf('\\') + 1);
-			progressProgram.UpdateStatus(bProgram ? m_JalreRo.m_ProgramTimeLeft : 0, bProgram ? m_JalreRo.m_ProgramTime : 0);
+			progressProgram.UpdateStatus(bProgram ? nTimeLeft : 0, bProgram ? nTime : 0);
 		}
 
 		private void OnTimer_Update(object sender, EventArgs e)

@@ -195,7 +195,7 @@ namespace GarsaRex.Programming
 			for (int ch = 0; ch < 4; ch++)
 				m_JalreRo.m_bProgActChans[ch] = m_Profile.m_bChActive[ch];
 
-			m_JalreRo.m_ProgramTime = ProgramSeconds(start);
+			m_JalreRo.m_ProgramTime = ProgramSeconds(m_Profile, start);
 			m_JalreRo.m_ProgramTimeLeft = m_JalreRo.m_ProgramTime;
 			BeginInterval(start);
 		}
@@ -241,20 +241,20 @@ namespace GarsaRex.Programming
 		}
 
 		/// <summary>
-		/// Length in seconds of the run from interval start, loops included.
+		/// Length in seconds of the run of a profile from interval start, loops included.
 		/// </summary>
-		private uint ProgramSeconds(int start)
+		public static uint ProgramSeconds(Profile profile, int start)
 		{
-			int n = m_Profile.NumIntervals;
+			int n = profile.NumIntervals;
 			int[] loopsLeft = new int[n + 2];
 			for (int i = 1; i <= n; i++)
-				loopsLeft[i] = m_Profile.GetInterval(i).m_nLoopsLeft;
+				loopsLeft[i] = profile.GetInterval(i).m_nLoopsLeft;
 
 			uint total = 0;
 			int index = start;
 			while (index >= 1 && index <= n)
 			{
-				Interval ival = m_Profile.GetInterval(index);
+				Interval ival = profile.GetInterval(index);
 				total += (uint)(ival.m_nHours * 3600 + ival.m_nMinutes * 60 + ival.m_nSeconds);
 				if (ival.m_nNextInterval != index + 1 && loopsLeft[index] > 0)
 				{
