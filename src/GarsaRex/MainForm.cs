@@ -1491,6 +1491,7 @@ namespace GarsaRex
 
                         this.EnableSaveButton(false);
                         this.EnableOpenButton(true);
+                        this.EnableSaveAsButton((byte)m_TickLoop.m_JalreRo.m_AccessLevel >= 3);
 
                         this.m_ProgMode.BackColor = this.ThemeBackground;
                         this.m_ProgMode.BringToFront();
