@@ -384,7 +384,7 @@ namespace JalreRo
                         path += string.Format("\\8200 Data\\{0:D6}\\", m_nSerialNum);
                         if (!Directory.Exists(path))
                         {
-                              Directory.CreateDirectory(path);
+                              Directory.CreateDirectory(Path.GetFullPath(path));
                         }
                         path += string.Format("{0:D6}.bak", m_nSerialNum);
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarsaRex.Progress;
@@ -127,10 +126,8 @@ namespace GarsaRex.Tests
         /// Runs prepare-to-ship from the configuration screen's button on the running
         /// configuration, with a "Hard Disk" folder in the working folder when asked, checks it
         /// while its progress window stands under the message it ends with, answers that, and puts
-        /// back the settings, folders and user files it changes. The backup folder inside it is
-        /// made here too: under Mono a relative backslash path of several folders is not found,
-        /// and is created as one folder of that literal name, while files under it reach the real
-        /// folders. Gives the message, the step the window showed and whether its bar was full.
+        /// back the settings, folders and user files it changes. Gives the message, the step the
+        /// window showed and whether its bar was full.
         /// </summary>
         private (string message, int step, bool full) PrepareToShip(bool bHardDisk, Action<Config> check)
         {
@@ -152,7 +149,7 @@ namespace GarsaRex.Tests
             {
                 if (bHardDisk)
                 {
-                    Directory.CreateDirectory(Path.Combine(hardDisk, "8200 Data", cfg.m_nSerialNum.ToString("D6")));
+                    Directory.CreateDirectory(hardDisk);
                 }
                 new DeepConfigTests(m_App).InDeepConfig(deep =>
                 {
@@ -194,7 +191,6 @@ namespace GarsaRex.Tests
                 oldRunTimer.CopyTo(cfg.m_ChRunTimer, 0);
                 cfg.SaveConfig();
                 cfg.SaveRunTimeData(false);
-                rmdir(hardDisk + "\\8200 Data\\" + cfg.m_nSerialNum.ToString("D6") + "\\");
                 if (Directory.Exists(hardDisk))
                 {
                     Directory.Delete(hardDisk, true);
@@ -212,10 +208,6 @@ namespace GarsaRex.Tests
             }
             return end;
         }
-
-        /// <summary>Removes an empty folder by its literal name, which the IOMAP'd calls cannot reach.</summary>
-        [DllImport("libc")]
-        private static extern int rmdir(string path);
 
         private static void CopyTree(string from, string to)
         {
