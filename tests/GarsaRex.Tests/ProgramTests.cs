@@ -178,6 +178,30 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AnIntervalAddedWithHumidityRunsNoPTC()
+        {
+            m_App.Run(() =>
+            {
+                ProgramWizard wiz = new ProgramWizard(m_App.Config);
+                wiz.m_Profile = Intervals(2);
+                wiz.m_Profile.GotoInterval(2).m_bPTC = true;
+                AppFixture.Call(wiz, "MoveTo", "PrgWiz_AddInterval");
+                Control<RadioButton>(Current(wiz), "radioYes").Checked = true;
+                AppFixture.Call(Current(wiz), "DoNext");
+                Assert.IsType<PrgWiz_Humidity>(Current(wiz));
+                Control<RadioButton>(Current(wiz), "radioYes").Checked = true;
+                AppFixture.Call(Current(wiz), "DoNext");
+
+                Assert.IsType<PrgWiz_FinalVal>(Current(wiz));
+                Assert.Equal(3, wiz.m_Profile.CurrentInterval.m_nIndex);
+                Assert.False(wiz.m_Profile.CurrentInterval.m_bPTC);
+                bool[] shown = (bool[])AppFixture.Field(Current(wiz), "m_bChannels");
+                Assert.Equal(new[] { true, true, false, false }, shown);
+                wiz.Dispose();
+            });
+        }
+
+        [Fact]
         public void InsertingRenumbersTheIntervalsAndKeepsLoopTargets()
         {
             Profile profile = Intervals(4);

@@ -160,6 +160,12 @@ namespace GarsaRex.Programming.ProgramWizard
 		{
 			ProgramWizard pw = (ProgramWizard)Wizard;
 			pw.m_Profile.CurrentInterval.m_bHumidity = radioYes.Checked;
+			// Humidity excludes PTC and altitude, whose pages are then skipped.
+			if (radioYes.Checked)
+			{
+				pw.m_Profile.CurrentInterval.m_bPTC = false;
+				pw.m_Profile.CurrentInterval.m_bAltitude = false;
+			}
 		}
 	}
 }
