@@ -992,7 +992,7 @@ namespace GarsaRex.AICalWizard
 					{
 						nInput = wizard.m_JalreRo.m_AIConfig[nChanNum+12].nSourceInput;
 						
-						checkMon[nChanNum].Text = wizard.m_JalreRo.m_AIConfig[nChanNum+12].name;
+						checkMon[nAINum].Text = wizard.m_JalreRo.m_AIConfig[nChanNum+12].name;
 
 						// Type
 						if (wizard.m_JalreRo.m_AIConfig[nChanNum+12].nType < 3 ||			// if the input is taking its input from one of the cards...
@@ -1000,17 +1000,17 @@ namespace GarsaRex.AICalWizard
 						{
 							// The string keys are 1-based, so a signal type of 0 loads
 							// "SIGNAL_TYPES1", which OnCheck treats as RTD.
-							lblSignalType[nChanNum].Text = Lang.GetString(string.Format("SIGNAL_TYPES{0:D}", (wizard.m_JalreRo.GetAISignalType((byte)nInput, (byte)nCM) + 1)));
+							lblSignalType[nAINum].Text = Lang.GetString(string.Format("SIGNAL_TYPES{0:D}", (wizard.m_JalreRo.GetAISignalType((byte)nInput, (byte)nCM) + 1)));
 						}
 						else																// otherwise it must be processed variable of some sort
 						{
-							lblSignalType[nChanNum].Text = Lang.GetString("SIGNAL_TYPES6");	// 6 = Processed Var
+							lblSignalType[nAINum].Text = Lang.GetString("SIGNAL_TYPES6");	// 6 = Processed Var
 						}
 
-						lblCM[nChanNum].Text = wizard.m_JalreRo.m_AIConfig[nChanNum+12].nSourceCM.ToString();
+						lblCM[nAINum].Text = wizard.m_JalreRo.m_AIConfig[nChanNum+12].nSourceCM.ToString();
 
 						// Input
-						lblInput[nChanNum].Text = (wizard.m_JalreRo.m_AIConfig[nChanNum+12].nSourceInput + 1).ToString();
+						lblInput[nAINum].Text = (wizard.m_JalreRo.m_AIConfig[nChanNum+12].nSourceInput + 1).ToString();
 
 						// increment # of monitored channels
 						nAINum++;
@@ -1056,10 +1056,10 @@ namespace GarsaRex.AICalWizard
 				{
 					if (checkMon[i].Visible && lblSignalType[i].Text != Lang.GetString("SIGNAL_TYPES6"))	// if this one is visible but not a proc var
 					{											
-						// Rows of another kind that are still checked are disabled, and unchecked
-						// ones are re-enabled only once the count reaches zero, which keeps one
+						// Rows of another kind are disabled while any channel is checked, and
+						// they are re-enabled only once the count reaches zero, which keeps one
 						// calibration type at a time.
-						if (checkMon[i].Checked)									// and it's checked, it should be disabled
+						if (m_nNumSelected > 0)									// and a channel is checked, it should be disabled
 							checkMon[i].Enabled = false;
 						else if (m_nNumSelected == 0)								// else if it's unchecked and none are checked
 							checkMon[i].Enabled = true;								// make sure it's enabled
@@ -1075,7 +1075,7 @@ namespace GarsaRex.AICalWizard
 				{
 					if (checkMon[i].Visible && lblSignalType[i].Text != Lang.GetString("SIGNAL_TYPES1"))	// if this one is visible but not an RTD
 					{											
-						if (checkMon[i].Checked)									// and it's checked, it should be disabled
+						if (m_nNumSelected > 0)									// and a channel is checked, it should be disabled
 							checkMon[i].Enabled = false;
 						else if (m_nNumSelected == 0)								// else if it's unchecked and none are checked
 							checkMon[i].Enabled = true;								// make sure it's enabled
@@ -1096,7 +1096,7 @@ namespace GarsaRex.AICalWizard
 						if (lblSignalType[i].Text == Lang.GetString("SIGNAL_TYPES6") ||	// and it's a proc var...
 							lblSignalType[i].Text == Lang.GetString("SIGNAL_TYPES1"))	// or its an RTD...
 						{
-							if (checkMon[i].Checked)								// and it's checked, it should be disabled
+							if (m_nNumSelected > 0)								// and a channel is checked, it should be disabled
 								checkMon[i].Enabled = false;
 							else if (m_nNumSelected == 0)							// else if it's unchecked and none are checked
 								checkMon[i].Enabled = true;							// make sure it's enabled
