@@ -97,9 +97,9 @@ namespace GarsaRex.ComputerIO
                         ParserState = RState.METHOD;
                         do
                         {
-                            size = m_Socket[0].Receive(m_chRecvBuff, numReceived, TCPComm.COMM_BUFF_SIZE, SocketFlags.None);
+                            size = m_Socket[0].Receive(m_chRecvBuff, numReceived, m_chRecvBuff.Length - numReceived, SocketFlags.None);
                             numReceived += size;
-                        } while (m_Socket[0].Available > 0);
+                        } while (m_Socket[0].Available > 0 && numReceived < m_chRecvBuff.Length);
                         //      Process Request
                         ProcessRequest(numReceived);
                     }
@@ -300,13 +300,17 @@ namespace GarsaRex.ComputerIO
                     }
                     break;
                 case RState.BODY:
-                    Array.Copy(m_chRecvBuff, i, HTTPRequest.BodyData, HTTPResponse.BodyIndex, numReceived - i);
-                    HTTPResponse.BodyIndex += (numReceived - i);
+                    int chunk = Math.Min(numReceived - i, HTTPRequest.BodySize - HTTPResponse.BodyIndex);
+                    Array.Copy(m_chRecvBuff, i, HTTPRequest.BodyData, HTTPResponse.BodyIndex, chunk);
+                    HTTPResponse.BodyIndex += chunk;
                     i = numReceived;
                     if ( HTTPRequest.BodySize <= HTTPResponse.BodyIndex )
                     {
                         ParserState = RState.OK;
                     }
+                    break;
+                case RState.OK:
+                    i = numReceived;
                     break;
              }
             }while(i < numReceived);
@@ -357,7 +361,7 @@ namespace GarsaRex.ComputerIO
             if ( HTTPResponse.path != "" )
             {
                 int count;
-                using (System.IO.FileStream fs = new System.IO.FileStream(HTTPResponse.path, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new System.IO.FileStream(HTTPResponse.path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     int numPackets = 0;
                     while ((count = fs.Read(m_chSendBuff, 0, m_chSendBuff.Length)) > 0)
