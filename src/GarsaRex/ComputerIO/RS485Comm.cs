@@ -36,7 +36,7 @@ namespace GarsaRex.ComputerIO {
         public override int Send(ref string strBuf) {
             string addressStr = "";
             if (m_bPrefixProtocol) {
-                addressStr += (char)0xFF;
+                if (m_SerialPort.IsOpen) m_SerialPort.Write(new byte[] { 0xFF }, 0, 1);
                 addressStr += '#';
                 addressStr += (char)this.m_iAddress;
             } else {
