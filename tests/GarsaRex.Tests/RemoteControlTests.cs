@@ -216,5 +216,19 @@ namespace GarsaRex.Tests
             float pv = float.Parse(m_Reader.ReadLine(), CultureInfo.InvariantCulture);
             Assert.InRange(pv, cfg.GetPV(0) - 2f, cfg.GetPV(0) + 2f);
         }
+
+        [Fact]
+        public void AClientThatStopsMidLineDoesNotHoldUpTheOthers()
+        {
+            using (TcpClient other = new TcpClient())
+            {
+                other.Connect(IPAddress.Loopback, ((IPEndPoint)m_Client.Client.RemoteEndPoint).Port);
+                byte[] part = Encoding.ASCII.GetBytes("MODE?");
+                other.GetStream().Write(part, 0, part.Length);
+                System.Threading.Thread.Sleep(500);
+
+                Assert.Equal("STOP", Ask("MODE?"));
+            }
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace GarsaRex.ComputerIO
 
         /// <summary>
         /// Returns false when no port is set or the listener fails to start; m_bListening is set to
-        /// true either way once a start has been tried.
+        /// true only when the listener started.
         /// </summary>
         public bool InitComm()
         {
@@ -83,7 +83,7 @@ namespace GarsaRex.ComputerIO
                 GlobalMethods.LogException(exc);
                 bResult = false;
             }
-            m_bListening = true;
+            m_bListening = bResult;
             return bResult;
         }
 
@@ -119,7 +119,7 @@ namespace GarsaRex.ComputerIO
                 // Encodes as ASCII, one byte per char, so strBuf.Length is also the byte count
                 // passed to Send.
                 System.Text.Encoding.ASCII.GetBytes(strBuf, 0, strBuf.Length, m_chSendBuff, 0);
-                if ((m_Socket[m_iLastRecv] != null) && m_Socket[m_iLastRecv].Connected)
+                if ((m_iLastRecv < m_Socket.Count) && (m_Socket[m_iLastRecv] != null) && m_Socket[m_iLastRecv].Connected)
                 {
                     iSent = m_Socket[m_iLastRecv].Send(m_chSendBuff, 0, strBuf.Length, SocketFlags.None);
                 }
@@ -133,7 +133,7 @@ namespace GarsaRex.ComputerIO
 
         /// <summary>
         /// Reads one byte at a time into m_chRecvBuff until a terminator, 10 empty reads in a row,
-        /// or 1023 bytes. Returns the count of non-terminator chars, with the text in strBuf.
+        /// 1023 bytes, or no more waiting input. Returns the count of non-terminator chars, with the text in strBuf.
         /// </summary>
         protected int Receive(Socket socket, ref string strBuf)
         {
@@ -161,9 +161,13 @@ namespace GarsaRex.ComputerIO
                                 m_chRecvBuff[iChar] = NextIn[m_iCurr];
                                 NextIn[m_iCurr] = 0;
                             }
-                            else
+                            else if (socket.Poll(0, SelectMode.SelectRead))
                             {
                                 iNumRead = socket.Receive(m_chRecvBuff, iChar, 1, SocketFlags.None);
+                            }
+                            else
+                            {
+                                break;
                             }
                             if (iNumRead == 1)
                             {
@@ -259,7 +263,13 @@ namespace GarsaRex.ComputerIO
 
         private void RemoveSocket(Socket socket)
         {
-            socket.Shutdown(SocketShutdown.Both);
+            try
+            {
+                socket.Shutdown(SocketShutdown.Both);
+            }
+            catch (SocketException)
+            {	// connection already broken; Close below still releases it
+            }
             socket.Close();
             // The index lookups must run before m_Socket.Remove, because after it IndexOf no
             // longer finds the socket.
@@ -293,8 +303,8 @@ namespace GarsaRex.ComputerIO
                 }
                 else if (m_Socket.Count >= MaxClients)
                 {	// fortunately only one gets removed at a time
-                    // Removes only from m_Socket. m_LastActivity and NextIn are left alone.
-                    m_Socket.Remove(m_Socket[0]);	// remove oldest connection
+                    // Closes the oldest socket and removes it from all three lists.
+                    RemoveSocket(m_Socket[0]);	// remove oldest connection
                 }
                 if (m_iCurr < m_Socket.Count)
                 {
