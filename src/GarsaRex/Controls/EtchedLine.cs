@@ -29,7 +29,7 @@ namespace GarsaRex.Controls
 			base.OnPaint(pe);
 		}
 
-		protected Size DefaultSize
+		protected override Size DefaultSize
 		{
 			get
 			{
