@@ -9,8 +9,8 @@ namespace GarsaRex.Controls {
     public partial class MZStatusBar : Control {
 
         /// <summary>
-        /// Index of each pane in m_Panes, keyed by the name given to AddPane. RemovePane does not
-        /// update it, so after a removal the names of later panes point one slot too far.
+        /// Index of each pane in m_Panes, keyed by the name given to AddPane. RemovePane keeps it
+        /// in step with m_Panes.
         /// </summary>
         private Collection<StatusPaneInfo> m_Panes = new Collection<StatusPaneInfo>();
         private Dictionary<string, int> m_PaneDict = new Dictionary<string, int>();
@@ -57,6 +57,14 @@ namespace GarsaRex.Controls {
         }
         public void RemovePane(int index) {
             m_Panes.RemoveAt(index);
+            foreach (string key in new List<string>(m_PaneDict.Keys)) {
+                if (m_PaneDict[key] == index) {
+                    m_PaneDict.Remove(key);
+                }
+                else if (m_PaneDict[key] > index) {
+                    m_PaneDict[key] = m_PaneDict[key] - 1;
+                }
+            }
         }
         public void SetPaneText(string name, string text) {
             SetPaneText(m_PaneDict[name], text);
