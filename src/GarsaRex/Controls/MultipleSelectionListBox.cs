@@ -178,7 +178,7 @@ namespace GarsaRex.Controls
         // The row under the pointer is offset by the scroll position; a click below the last item
         // matches no entry and is ignored.
         int index = vs.Value + e.Y / ItemHeight;
-        if (index < items.Count)
+        if (index >= 0 && index < items.Count)
         {
           items[index].Selected = !items[index].Selected;
           Refresh();
@@ -275,6 +275,10 @@ namespace GarsaRex.Controls
       
       vs.Minimum = 0;
       vs.Maximum = items.Count - 1;
+      if (!vs.Visible)
+      {
+        vs.Value = vs.Minimum;
+      }
     }
     
     protected override void OnResize(EventArgs e)
