@@ -605,6 +605,8 @@ namespace GarsaRex
         }
 
         /* ------------------------------------------ AI Tab Functions ---------------------------------------- */
+        private bool ai_bSaveFailed = false;
+
         private void InitAITab()
         {
             // init variables
@@ -724,6 +726,10 @@ namespace GarsaRex
 
             // collect data from controls into memory
             this.AI_SaveChanData();
+            if (this.ai_bSaveFailed)
+            {
+                return;
+            }
 
             try
             {
@@ -854,6 +860,7 @@ namespace GarsaRex
         /// </summary>
         private void AI_SaveChanData()
         {
+            this.ai_bSaveFailed = false;
             try
             {
                 for (int i = 0; i < 2; i++)
@@ -961,6 +968,7 @@ namespace GarsaRex
             {
                 // Channels already written before the failure keep their new values, and nothing
                 // is rolled back.
+                this.ai_bSaveFailed = true;
                 MsgBox.Show("SaveAIData Error!");
             }
         }
