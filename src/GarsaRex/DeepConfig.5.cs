@@ -248,9 +248,6 @@ namespace GarsaRex
                 ai_textSigHigh[ch].Enabled = false;
                 ai_textSigLow[ch].Enabled = false;
                 ai_textUnits[ch].Enabled = false;
-                // With configuration access the unit text is then overwritten to "gr" whichever of
-                // the two types is shown.
-                ai_textUnits[ch].Text = "gr";
             }
         }
 
