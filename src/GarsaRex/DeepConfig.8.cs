@@ -426,15 +426,12 @@ namespace GarsaRex
 					// channel's boxes is discarded on save.
 					if(m_JalreRo.m_AIConfig[ch+4].nType != (byte)JalreRo.AI_TYPE.DISABLED)
 					{
-						// A deviation box still showing the "UNUSED" text is refilled from the
-						// image before parsing, so that the placeholder is never handed to
-						// ParseData as a number.
-						if(ic_textDV[ch].Text == Lang.GetString("UNUSED"))
+						// A deviation box still showing the "UNUSED" text is not parsed, so that
+						// the placeholder is never handed to ParseData as a number.
+						if(ic_textDV[ch].Text != Lang.GetString("UNUSED"))
 						{
-							LoadICConfig(ch);
+							m_JalreRo.SetDEV((byte)(ch + 4), m_JalreRo.ParseData((byte)(ch + 4), JalreRo.FORMAT.DEV, ic_textDV[ch].Text));
 						}
-
-						m_JalreRo.SetDEV((byte)(ch + 4), m_JalreRo.ParseData((byte)(ch + 4), JalreRo.FORMAT.DEV, ic_textDV[ch].Text));
 						m_JalreRo.SetSP((byte)(ch + 4), m_JalreRo.ParseData((byte)(ch + 4), JalreRo.FORMAT.PV, ic_textSP[ch].Text));
 						// Alarm limits are shown with the APV format but parsed back with the PV
 						// format; both formats must accept the same text, or a load followed by a
