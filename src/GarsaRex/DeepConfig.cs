@@ -16,6 +16,7 @@ namespace GarsaRex
         /// </summary>
         private void InitializeComponentPart3()
         {
+            comboSrcCM2.Items.Add( "0" );
             comboSrcCM2.Items.Add( "1" );
             comboSrcCM2.Items.Add( "2" );
             comboSrcCM2.Items.Add( "3" );
