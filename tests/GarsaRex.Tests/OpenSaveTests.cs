@@ -170,6 +170,16 @@ namespace GarsaRex.Tests
 
                     AppFixture.Call(browser, "OnClick_Up", browser, EventArgs.Empty);
                     Assert.Contains(folder, Listed(browser));
+
+                    browser.Init(BROWSER_TYPE.Save, BROWSER_ACCESS.Local, new[] { ".mzp" }, m_App.Config);
+                    AppFixture.Call(browser, "UpdateMediaSelections");
+                    ((TextBox)AppFixture.Field(browser, "textFileName")).Text = "new.mzp";
+                    browser.m_strFilePath = m_App.Config.UserPath + "new.mzp";
+                    Choose(browser, folder);
+                    AppFixture.Call(browser, "OnItemActivate", browser, EventArgs.Empty);
+                    AppFixture.Call(browser, "OnClick_OK", browser, EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, browser.DialogResult);
+                    Assert.Equal((dir + "new.mzp").Replace('\\', '/'), browser.m_strFilePath.Replace('\\', '/'));
                 });
             }
             finally

@@ -533,15 +533,6 @@ public class FileBrowser : CenteredForm
 
 					Marshal.PtrToStructure(buffer, resource);
 
-					MsgBox.Show(resource.lpProvider);
-					MsgBox.Show(resource.lpRemoteName);
-					MsgBox.Show(resource.lpLocalName);
-					MsgBox.Show(resource.lpComment);
-					MsgBox.Show(resource.dwDisplayType.ToString());
-					MsgBox.Show(resource.dwScope.ToString());
-					MsgBox.Show(resource.dwType.ToString());
-					MsgBox.Show(resource.dwUsage.ToString());
-
 					item = new BrowserItem();
 					item.res			= resource;
 					item.m_strPath		= resource.lpRemoteName;
@@ -972,9 +963,16 @@ public class FileBrowser : CenteredForm
 		{
 			// The target is overwritten because an existing file was either confirmed by the user
 			// or avoided with a new name.
-			File.Copy(m_ItemToCopy.m_strPath, copyToPath, true);	// copy regardless of current filter
+			try
+			{
+				File.Copy(m_ItemToCopy.m_strPath, copyToPath, true);	// copy regardless of current filter
 
-			RefreshList();
+				RefreshList();
+			}
+			catch (Exception ex)
+			{
+				GlobalMethods.LogException(ex);
+			}
 		}
 	}
 
@@ -1201,6 +1199,11 @@ public class FileBrowser : CenteredForm
 		// Select need a chosen file name.
 		if (m_Type == BROWSER_TYPE.Save)
 		{
+			if (m_DirStack.Count > 0)
+			{
+				m_strFilePath = m_DirStack.Peek().m_strPath + textFileName.Text;
+			}
+
 			if (File.Exists(m_strFilePath))
 			{
 				if (MsgBox.Show(Lang.GetString("ALREADY_EXISTS"),
