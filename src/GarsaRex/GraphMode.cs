@@ -1023,6 +1023,8 @@ namespace GarsaRex {
 				bool bColorChange = false;
 
 				// Accepting the dialog always leaves zoom and auto-Y and re-enables paging.
+				if (bZoom || bAutoY)
+					this.buZoom_Click(null, null);
 				bAutoY = false;
 				bZoom = false;
 				buZoom.Enabled = false;
@@ -1414,6 +1416,8 @@ namespace GarsaRex {
 			// A loaded view file also becomes the default settings file, so it is still active
 			// after a restart.
 			if (FileBrowser.Explorer.Open(FileBrowser.BROWSER_ACCESS.All, exts, m_TickLoop.m_JalreRo, ref path)) {
+				if (bZoom || bAutoY)
+					this.buZoom_Click(null, null);
 				LoadGraphOptions(path);
 				OnLoad(true);
 				SaveGraphOptions(m_TickLoop.m_JalreRo.DataPath + m_strGraphConfig);
