@@ -360,6 +360,7 @@ namespace GarsaRex
 			byte channel = (byte)((ComboData)comboChannel.SelectedItem).Data;
 			
 			textDewPoint.Text = Lang.FloatToString(m_JalreRo.CelToFar(m_JalreRo.m_fHumDewPoint[channel], 0), 3);
+			lblDewPointUnits.Text = "°" + m_JalreRo.m_chTempChar;
             textHumRatSP.Text = Lang.FloatToString(m_JalreRo.GetHumRatSP(channel), 3);
             textHumRatPV.Text = Lang.FloatToString(m_JalreRo.GetHumRatPV(channel), 3);
             textTolerance.Text = Lang.FloatToString(m_JalreRo.m_fHumRatTolerance[channel], 3);
