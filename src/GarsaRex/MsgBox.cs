@@ -324,6 +324,7 @@ namespace GarsaRex
 					}
 					else
 					{
+						endline = m_strText.Length;
 						newline = -1;
 					}
 				}
