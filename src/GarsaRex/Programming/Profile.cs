@@ -50,6 +50,7 @@ namespace GarsaRex.Programming
 
 			m_strNotes = "";
 			m_Intervals.Clear();
+			m_CurrentInterval = null;
 		}
 
 		/// <summary>
