@@ -30,12 +30,13 @@ namespace GarsaRex.Programming.ProgramWizard
         protected override void OnBack()
         {
 	        ProgramWizard pw = ((ProgramWizard)Wizard);
-            // Store the radio choice before the routing below reads m_bPTC.
+            // Store the radio choice; the routing below uses the PTC value held when this page was entered.
+            bool bPTC = pw.m_Profile.CurrentInterval.m_bPTC;
             SaveData();
 
             // Humidity is revisited only when it is available and this interval uses neither PTC
             // nor altitude.
-            if(pw.m_JalreRo.m_RTParams.humAvail && !pw.m_Profile.CurrentInterval.m_bPTC && !pw.m_Profile.CurrentInterval.m_bAltitude )
+            if(pw.m_JalreRo.m_RTParams.humAvail && !bPTC && !pw.m_Profile.CurrentInterval.m_bAltitude )
                 PreviousStep = "PrgWiz_Humidity";
             else if(pw.m_Profile.CurrentInterval.m_nIndex == 1)
                 PreviousStep = "PrgWiz_Name";
