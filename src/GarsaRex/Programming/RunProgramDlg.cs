@@ -329,6 +329,7 @@ namespace GarsaRex.Programming
 					MsgBox.Show(Lang.GetString("CHOOSE_PROG"), Lang.GetString("ERROR"), MessageBoxButtons.OK, 
 								MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 					btnRun.Focus();
+					m_LastFocusControl = null;
 					return;
 				}
 
@@ -369,7 +370,18 @@ namespace GarsaRex.Programming
 				textProgramName.Text = m_strFile;
 
 				m_iNumIntervals = Profile.GetNumIntervals(m_strPath);
-				textNumIntervals.Text = m_iNumIntervals.ToString();
+				if (m_iNumIntervals == -1)
+				{
+					m_strPath = "";
+					m_strFile = "";
+					textProgramName.Text = "";
+				}
+				textNumIntervals.Text = Math.Max(m_iNumIntervals, 0).ToString();
+				if (m_iStartingInterval > m_iNumIntervals)
+				{
+					m_iStartingInterval = 1;
+					textStartingInterval.Text = "1";
+				}
 			}
 		}
 
