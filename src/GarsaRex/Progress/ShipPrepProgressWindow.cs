@@ -162,10 +162,7 @@ namespace GarsaRex.Progress
 
 		private void DoIncrement(int val)
 		{
-			this.progressBar.Value += val;
-			if( this.progressBar.Value > this.progressBar.Maximum ) {
-				this.progressBar.Value = this.progressBar.Maximum;
-			}
+			this.progressBar.Value = Math.Min(this.progressBar.Value + val, this.progressBar.Maximum);
 			UpdateStatusText();
 		}
 
