@@ -271,10 +271,13 @@ namespace GarsaRex.Setup
 
                     using ( BinaryReader binaryReader = new BinaryReader( fileStream ) )
                     {
+                        JalreRo.CtrlParams[] loaded = new JalreRo.CtrlParams[16];
                         for ( int i = 0; i < 16; ++i )
                         {
-                            m_CtrlParamSetup[i].Read( binaryReader );
+                            loaded[i].Read( binaryReader );
                         }
+
+                        Array.Copy( loaded, m_CtrlParamSetup, loaded.Length );
                     }
                 }
             }
