@@ -562,7 +562,7 @@ namespace GarsaRex.Setup
             // count-1 here indexes the slot, not the channel, and works because the slot
             // rectangles are in row order. If channels 0 and 2 are enabled, channel 2 sits in slot
             // 1 and the panel ends below slot 1.
-            panelProcAlarms.Height = textHighProcAlarm[count-1].Bounds.Bottom + 6;
+            panelProcAlarms.Height = rect_textHighProcAlarm[count-1].Bottom + 6;
         }
 
         private void OnClick_Backup( object sender, EventArgs e )
