@@ -89,6 +89,7 @@ namespace GarsaRex.SysInfo
 		private System.Windows.Forms.Timer tmr_Update;
 
 		private JalreRo.ACCESSLEVEL m_LastAccessLevel;
+		private bool m_ControlsSet;
 		private object m_LastFocusControl;
 
 		public DigitalRefrigControlPage(JalreRo.Config ram)
@@ -235,13 +236,14 @@ namespace GarsaRex.SysInfo
 		}	//SaveData
 
 		/// <summary>
-		/// Updates the enabled state only when the access level has changed since the last call, so
-		/// the one-second timer costs nothing otherwise. Only the loop tuning fields are gated. The
-		/// superheat and non-linear point boxes stay editable at every access level.
+		/// Updates the enabled state only on the first call and when the access level has changed
+		/// since the last call, so the one-second timer costs nothing otherwise. Only the loop
+		/// tuning fields are gated. The superheat and non-linear point boxes stay editable at every
+		/// access level.
 		/// </summary>
 		private void UpdateControls()
 		{
-			if( m_JalreRo.m_AccessLevel != m_LastAccessLevel )
+			if( !m_ControlsSet || m_JalreRo.m_AccessLevel != m_LastAccessLevel )
 			{
 				// The enum values are compared as bytes, so the levels must be declared in
 				// ascending order of privilege.
@@ -262,6 +264,7 @@ namespace GarsaRex.SysInfo
 				comboEvapRefrig.Enabled = (byte) m_JalreRo.m_AccessLevel >= (byte) (JalreRo.ACCESSLEVEL.ACCESS_ADVANCED);
 
 				m_LastAccessLevel = m_JalreRo.m_AccessLevel;
+				m_ControlsSet = true;
 			}
 
 		}	//UpdateControls
