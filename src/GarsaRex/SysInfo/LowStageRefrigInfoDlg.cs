@@ -101,7 +101,7 @@ namespace GarsaRex.SysInfo
 					new ListViewItem(new string[] { "-88°F / -66.7°C", "15.8 Psi", "18.5 Psi", "28.4 Psi", "28.7 Psi" } ),
 					new ListViewItem(new string[] { "-86°F / -65.6°C", "17.4 Psi", "20.3 Psi", "30.6 Psi", "31.0 Psi" } ),
 					new ListViewItem(new string[] { "-84°F / -64.4°C", "19.0 Psi", "22.2 Psi", "32.9 Psi", "33.3 Psi" } ),
-					new ListViewItem(new string[] { "-82°F / -63.3°C", "20.7 Psi", "24.2 Psi", "34.2 Psi", "35.7 Psi" } ),
+					new ListViewItem(new string[] { "-82°F / -63.3°C", "20.7 Psi", "24.2 Psi", "35.2 Psi", "35.7 Psi" } ),
 					new ListViewItem(new string[] { "-80°F / -62.2°C", "22.5 Psi", "26.3 Psi", "37.7 Psi", "38.0 Psi" } ),
 					new ListViewItem(new string[] { "-78°F / -61.1°C", "24.3 Psi", "28.4 Psi", "40.2 Psi", "40.7 Psi" } ),
 					new ListViewItem(new string[] { "-76°F / -60.0°C", "26.2 Psi", "30.7 Psi", "42.8 Psi", "43.5 Psi" } ),
