@@ -87,6 +87,10 @@ namespace GarsaRex.SysInfo
 		/// </summary>
 		private int group;  // 0 = solenoids 1-6, 1 = solenoids 7-12
 		/// <summary>
+		/// True when the last SaveScreen call could not parse every box.
+		/// </summary>
+		private bool m_SaveFailed;
+		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing )
@@ -616,6 +620,11 @@ namespace GarsaRex.SysInfo
 			// Writes the visible group into m_SolInfo first, so edits to the six shown rows reach
 			// the configuration.
 			SaveScreen();
+			if(m_SaveFailed)
+			{
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 
 			// All twelve entries are written back, including the group not shown.
 			for(int i = 0; i < m_SolInfo.Length; i++)
@@ -650,6 +659,7 @@ namespace GarsaRex.SysInfo
 		{
 			int start = (group == 0) ? 0 : 6;
 
+			m_SaveFailed = false;
 			try
 			{
 				// If a parse throws, the rows before it keep their new values. The failing row
@@ -667,6 +677,7 @@ namespace GarsaRex.SysInfo
 			}
 			catch
 			{
+				m_SaveFailed = true;
 				MsgBox.Show("Saving Pulse Counts Error!");
 			}
 		}
@@ -718,6 +729,12 @@ namespace GarsaRex.SysInfo
 			// SaveScreen and LoadScreen take their start index from group, so it must change
 			// between the two calls.
 			SaveScreen();
+			if(m_SaveFailed)
+			{
+				radioGroup1.Checked = (group == 0);
+				radioGroup2.Checked = (group == 1);
+				return;
+			}
 
 			group = (radioGroup1.Checked) ? 0 : 1;
 
