@@ -258,7 +258,8 @@ namespace GarsaRex.SysInfo
 			SaveScreen();
 
 			// Copy these values from local member data to the actual RAM...
-			Array.Copy(m_XdcrConfig, m_JalreRo.m_XdcrConfig, m_XdcrConfig.Length);
+			for (int i=0; i<4; i++)
+				Array.Copy(m_XdcrConfig[i], m_JalreRo.m_XdcrConfig[i], m_XdcrConfig[i].Length);
 			Array.Copy(m_RefrigTempLimits, m_JalreRo.m_RefrigTempLimits, m_RefrigTempLimits.Length);
 		}
 
