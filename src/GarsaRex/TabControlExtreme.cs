@@ -64,8 +64,8 @@ namespace GarsaRex
         private int               m_PrevLanguage = -1;
 
         /// <summary>
-        /// This constructor leaves m_Tabs empty and the bitmaps null, so tab layout, SetTabBitmaps
-        /// and Dispose need the MainForm constructor.
+        /// This constructor leaves m_Tabs empty and the bitmaps null, so tab layout and
+        /// SetTabBitmaps need the MainForm constructor.
         /// </summary>
         public TabControlExtreme()
         {
@@ -296,10 +296,17 @@ namespace GarsaRex
         {
 		    if(remove >= 0 && remove < m_Panels.Count)
 		    {
-                // Removing shifts later pages down one index while their tabs stay put, so tab and
-                // page indexes no longer line up after this.
-                m_Tabs[remove].Visible = false;
+                // Removing shifts later pages down one index, and their tab labels, widths and
+                // visibility shift down with them so tab and page indexes keep lining up.
 			    m_Panels.Remove(m_Panels[remove]);
+                for (int n = remove; n < m_Panels.Count; n++)
+                {
+                    m_Tabs[n].Text = m_Tabs[n + 1].Text;
+                    m_Tabs[n].Width = m_Tabs[n + 1].Width;
+                    m_bVisibleTabs[n] = m_bVisibleTabs[n + 1];
+                }
+                m_bVisibleTabs[m_Panels.Count] = false;
+                InitTabVisibility();
 		    }
 	    }
         /// <summary>
@@ -416,14 +423,14 @@ namespace GarsaRex
 			    components.Dispose();
 		    }
 
-		    // Assumes the MainForm constructor loaded all six bitmaps; they are released even when
-		    // called from the finalizer.
-		    m_bmpActive.Dispose();
-		    m_bmpEndActive.Dispose();
-		    m_bmpEndInactive.Dispose();
-		    m_bmpEndPressed.Dispose();
-		    m_bmpInactive.Dispose();
-		    m_bmpPressed.Dispose();
+		    // Bitmaps loaded by the MainForm constructor are released even when called from the
+		    // finalizer.
+		    if (m_bmpActive != null) m_bmpActive.Dispose();
+		    if (m_bmpEndActive != null) m_bmpEndActive.Dispose();
+		    if (m_bmpEndInactive != null) m_bmpEndInactive.Dispose();
+		    if (m_bmpEndPressed != null) m_bmpEndPressed.Dispose();
+		    if (m_bmpInactive != null) m_bmpInactive.Dispose();
+		    if (m_bmpPressed != null) m_bmpPressed.Dispose();
 
 		    base.Dispose(disposing);
 	    }
