@@ -923,11 +923,13 @@ namespace GarsaRex.ThermAlarms
 			for (int i=0; i<4; i++)
 			{
 				this.comboAAType[i].DropDownStyle = ComboBoxStyle.DropDownList;
+				int sel = this.comboAAType[i].SelectedIndex;
 				this.comboAAType[i].Items.Clear();
 				this.comboAAType[i].Items.Add(GarsaRex.Globalization.Lang.GetString("LINEAR"));
 				this.comboAAType[i].Items.Add(GarsaRex.Globalization.Lang.GetString("RH_TEMP_COMP"));
 				this.comboAAType[i].Items.Add(GarsaRex.Globalization.Lang.GetString("ALTITUDE"));
 				this.comboAAType[i].Items.Add(GarsaRex.Globalization.Lang.GetString("VIBRATION"));
+				this.comboAAType[i].SelectedIndex = sel;
 			}
 		}
 
@@ -1017,8 +1019,8 @@ namespace GarsaRex.ThermAlarms
 		public override void OnSetActive()
 		{
 			base.OnSetActive();
-			// The type lists are rebuilt on every activation. Clearing Items drops the current
-			// selection until LoadData sets it again.
+			// The type lists are rebuilt on every activation. The current selection is kept
+			// across the rebuild.
 			InitTypeComboBox();
 			// Checksums and module detection refresh only while the page is active, once every
 			// 1000 ms.
