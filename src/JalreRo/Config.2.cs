@@ -75,7 +75,7 @@ namespace JalreRo
 
 		public bool RFG_LS_TRIP(byte cm)
 		{
-			return ((m_RefrigMode[cm] & 0x10) != 0);
+			return ((m_RefrigMode[cm] & 0x20) != 0);
 		}
 
 		public bool RFG_PUMPDN(byte cm)
