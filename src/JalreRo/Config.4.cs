@@ -164,7 +164,7 @@ namespace JalreRo
                         pv = this.CalcCalibratedPV(pv_chan, m_fTCData[sourceCM][sourceInput]);
                         float db = this.GetPV(refpv);
 
-                        this.CalcHumPVInfo(db, pv, out pv_humrat,
+                        this.CalcHumPVInfo(pv, db, out pv_humrat,
                             out local_vapress, out local_satpress,
                             out pv_dewpoint);
                         if (ctype == CH_TYPE.RH_HUMRAT)
@@ -1008,15 +1008,16 @@ namespace JalreRo
         /// <returns></returns>
         public bool SaveConfig()
         {
+            bool saved;
             lock (ConfigFileLock)
             {
-                CfgToDisk(m_strConfigFile);
+                saved = CfgToDisk(m_strConfigFile);
                 // Both files receive the same snapshot, one after the other. If the first write
                 // stops partway, its header stays nonzero and the second file still holds the
                 // previous complete save, which LoadConfig then reads.
-                CfgToDisk(m_strConfigFile2);
+                saved &= CfgToDisk(m_strConfigFile2);
             }
-            return true;
+            return saved;
         }
                 
         /// <summary>
@@ -1255,6 +1256,7 @@ namespace JalreRo
 
             catch (System.Exception)
             {
+                returnValue = false;
             }
 
             return returnValue;
