@@ -799,7 +799,11 @@ namespace JalreRo
             text = GlobalMethods.TrimUnits(text);
 
             // verify that the sensor is used
-            if (m_AIConfig[aiChannel].nType == 0)
+            if (dataType != FORMAT.TA_LINEAR &&
+                dataType != FORMAT.TA_TEMP &&
+                dataType != FORMAT.TA_WARNBAND &&
+                dataType != FORMAT.SUPERHEAT &&
+                m_AIConfig[aiChannel].nType == 0)
             {
                 return 0;
             }
@@ -855,7 +859,7 @@ namespace JalreRo
                     // value is load % if both local and remote are load
                     if (GetAICtrlType(channel) == CTRLTYPE.LOAD)
                     {
-                        ret = FarToCel(Lang.ParseFloat((String)text), aiChannel);
+                        ret = FarToCel(Lang.ParseFloat((String)text), aiChannel, false);
                     }
                     else
                     {
