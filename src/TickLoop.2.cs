@@ -960,8 +960,8 @@ public partial class TickLoop
 			ref m_JalreRo.m_TAConfig[ta].resetMode);
 
 		// After being written here, the board and the image both hold 0x06, so this rewrite
-		// happens only when the board reports a different value.
-		if (m_JalreRo.m_TAConfig[ta].deg != 0x06)
+		// happens only when the board reports a value above 0x06.
+		if (m_JalreRo.m_TAConfig[ta].deg > 0x06)
 		{ // new thermocouple board or data lost - set 'uncalibrated' deg
 			m_JalreRo.m_TAConfig[ta].deg = 0x06;
 			m_TBus.TASetConfig(ta, m_JalreRo.m_TAConfig[ta].deg,
