@@ -159,7 +159,7 @@ public partial class TickLoop
                                 m_JalreRo.SetError(JalreRo.SYSTEM_ERRORS.SRV0 + i);    // set a service message
                                 m_JalreRo.m_i24HrSrvTimer[i] = 24;  // set a 24 hour timer
                             }
-                            else
+                            else if(m_JalreRo.m_SrvMsgTimeLeft[i] > 0)
                             {
                                 if((--m_JalreRo.m_SrvMsgTimeLeft[i]) == 0)
                                 {
