@@ -235,7 +235,10 @@ public partial class TickLoop
 		if ( m_JalreRo.IsSPDChamber())
 		{
 			if(!m_JalreRo.IsRunning() || !m_JalreRo.m_CoolSwitchFeedback[CTLNUM.TEMP])
+			{
 				m_JalreRo.SetRefrigMode(CTLNUM.TEMP, 0, (JalreRo.RFGMODE)7 );
+				return;
+			}
 
 			if (m_JalreRo.IsSysEnabled(JalreRo.SYSENABLE.CH2) &&
 				!m_JalreRo.IsMechAstChamber())
