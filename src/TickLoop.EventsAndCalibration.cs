@@ -743,7 +743,7 @@ public partial class TickLoop
     private bool CalibrateAI()
     {
     	int error = 0;
-    	int speigle;
+    	int counts;
     	bool result = false;
 
         // Set inputs to their calibration mode
@@ -790,15 +790,15 @@ public partial class TickLoop
             }
             else if(m_JalreRo.m_CalData.type == JalreRo.AI_CAL_TYPES.ANALOG_INPUT)
             {
-                // speigle is reset per step and shared by reference across all modules in the
+                // counts is reset per step and shared by reference across all modules in the
                 // loop.
-                speigle = 0;
+                counts = 0;
                 for(byte cm = 0; cm < 4; cm++)
                 {
                     if(m_TBus.m_bCM[cm] == false || m_JalreRo.m_CalData.ain_cal[cm] == 0)
                         continue;
 
-                    if(m_TBus.CalibrateAnalogIn(cm, 0, ref speigle) == false)
+                    if(m_TBus.CalibrateAnalogIn(cm, 0, ref counts) == false)
                         error++;
                 }
             }
@@ -831,13 +831,13 @@ public partial class TickLoop
             }
             else if(m_JalreRo.m_CalData.type == JalreRo.AI_CAL_TYPES.ANALOG_INPUT)
             {
-                speigle = 0;
+                counts = 0;
                 for(byte cm = 0; cm < 4; cm++)
                 {
                     if(m_TBus.m_bCM[cm] == false || m_JalreRo.m_CalData.ain_cal[cm] == 0)
                         continue;
 
-                    if(m_TBus.CalibrateAnalogIn(cm, 255, ref speigle) == false)
+                    if(m_TBus.CalibrateAnalogIn(cm, 255, ref counts) == false)
                         error++;
                 }
             }

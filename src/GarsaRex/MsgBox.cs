@@ -279,7 +279,7 @@ namespace GarsaRex
 			float max_x = 0.0f;
 			float total_y = 0.0f;
 
-			using (Graphics captioner = this.CreateGraphics())
+			using (Graphics graphics = this.CreateGraphics())
 			{
 				// Used for adding some space at the end of the text
 				// so it won't be centered tight inside the box.
@@ -298,15 +298,15 @@ namespace GarsaRex
 					newline = m_strText.Length;	// let this comply with for-break-end
 				for (; newline != -1; )
 				{
-					string manycm = m_strText.Substring(endline, newline - endline);
-					manycm.TrimEnd(null);
+					string line = m_strText.Substring(endline, newline - endline);
+					line.TrimEnd(null);
 					// Empty lines are measured as "0" so they still add one line height.
-					if (manycm == "")
+					if (line == "")
 					{
-						manycm = "0";
+						line = "0";
 					}
 
-					mes_size = captioner.MeasureString(manycm, this.Font);
+					mes_size = graphics.MeasureString(line, this.Font);
 					mes_size.Width += MARGIN;
 					total_y += mes_size.Height;
 					if ((SysMessage.Left + mes_size.Width) > max_x)
@@ -332,9 +332,9 @@ namespace GarsaRex
 				if (endline < m_strText.Length)
 				{
 					newline = m_strText.Length;
-					string manycm = m_strText.Substring(endline, newline - endline);
-					manycm.TrimEnd(null);
-					mes_size = captioner.MeasureString(manycm, this.Font);
+					string line = m_strText.Substring(endline, newline - endline);
+					line.TrimEnd(null);
+					mes_size = graphics.MeasureString(line, this.Font);
 					mes_size.Width += MARGIN;
 					total_y += mes_size.Height;
 					if ((SysMessage.Left + mes_size.Width) > max_x)
@@ -347,7 +347,7 @@ namespace GarsaRex
 				// width.
 				if (max_x == 0)
 				{
-					mes_size = captioner.MeasureString(m_strText, this.Font);
+					mes_size = graphics.MeasureString(m_strText, this.Font);
 					mes_size.Width += MARGIN;
 					max_x = SysMessage.Left + mes_size.Width;
 				}

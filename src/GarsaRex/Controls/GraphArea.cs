@@ -260,9 +260,9 @@ namespace GarsaRex.Controls
 							// do the drawing on an off-screen bitmap
 							gx.DrawImage( bmpCache, 0, 0, this.ClientRectangle, GraphicsUnit.Pixel );
 					
-							using (Pen	ponygly = new Pen( ((Graph)Parent).colCursor ))
+							using (Pen	cursorPen = new Pen( ((Graph)Parent).colCursor ))
 							{
-								gx.DrawRectangle(ponygly, ZoomBox);
+								gx.DrawRectangle(cursorPen, ZoomBox);
 							}
 
 							// write the bitmap
@@ -332,12 +332,12 @@ namespace GarsaRex.Controls
         // update the cursor position for the label
 		public void DrawCursor( Graphics gx )
 		{
-			using (Pen	ponygly = new Pen( ((Graph)Parent).colCursor ))
+			using (Pen	cursorPen = new Pen( ((Graph)Parent).colCursor ))
 			{
 				// The parent may move the position while drawing the labels; the stored position
 				// and the line follow its result.
 				m_iCursorPos = ((Graph)Parent).DrawCursorLabels(gx, m_iCursorPos);
-				gx.DrawLine(ponygly, m_iCursorPos, 0, m_iCursorPos, this.Height);
+				gx.DrawLine(cursorPen, m_iCursorPos, 0, m_iCursorPos, this.Height);
 			}
 		}
 
