@@ -816,7 +816,7 @@ namespace JalreRo
                 case FORMAT.TA_LINEAR:
                     // Throttle, integration times and linear values carry no temperature, so they
                     // are stored exactly as parsed.
-                    ret = Lang.ParseFloat((String)text);
+                    ret = Lang.ParseFloat(text);
                     break;
 
                 // process, setpoint ,internal variable, final variable, monitor
@@ -827,7 +827,7 @@ namespace JalreRo
                 case FORMAT.FV:
                 case FORMAT.MON:
                 case FORMAT.TA_TEMP:
-                    ret = FarToCel(Lang.ParseFloat((String)text), aiChannel);
+                    ret = FarToCel(Lang.ParseFloat(text), aiChannel);
                     break;
 
                 // deviation, rate of rise
@@ -835,7 +835,7 @@ namespace JalreRo
                 case FORMAT.RR:
                 case FORMAT.SUPERHEAT:
                 case FORMAT.TA_WARNBAND:
-                    ret = FarToCel(Lang.ParseFloat((String)text), aiChannel, false);
+                    ret = FarToCel(Lang.ParseFloat(text), aiChannel, false);
                     break;
 
                 // cool pband
@@ -844,11 +844,11 @@ namespace JalreRo
                     // value is load % if both local and remote are load
                     if (GetAICtrlType(channel) == CTRLTYPE.LOAD)
                     {
-                        ret = Lang.ParseFloat((String)text);
+                        ret = Lang.ParseFloat(text);
                     }
                     else
                     {
-                        ret = FarToCel(Lang.ParseFloat((String)text), aiChannel, false);
+                        ret = FarToCel(Lang.ParseFloat(text), aiChannel, false);
                     }
 
                     break;
@@ -859,11 +859,11 @@ namespace JalreRo
                     // value is load % if both local and remote are load
                     if (GetAICtrlType(channel) == CTRLTYPE.LOAD)
                     {
-                        ret = FarToCel(Lang.ParseFloat((String)text), aiChannel, false);
+                        ret = FarToCel(Lang.ParseFloat(text), aiChannel, false);
                     }
                     else
                     {
-                        ret = Lang.ParseFloat((String)text);
+                        ret = Lang.ParseFloat(text);
                     }
                     break;
 

@@ -347,7 +347,7 @@ namespace GarsaRex.ThermAlarms
 					// The high byte is the major number and the low byte the minor, shown in
 					// decimal. For example 0x0105 shows as "V1.05" and 0x010A as "V1.10".
 					textVersion[uid].Text = String.Format("V{0:D}.{1:D2}",
-						(m_TickLoop.TBus.m_TAVersion[uid] >> (int)8) & 0xff, m_TickLoop.TBus.m_TAVersion[uid] & 0xff);
+						(m_TickLoop.TBus.m_TAVersion[uid] >> 8) & 0xff, m_TickLoop.TBus.m_TAVersion[uid] & 0xff);
 					// FuncBoardID counts from zero and the string keys from one, so ID 0 looks up
 					// "IDS_FUNCTION_BOARDS1".
 					textFunction[uid].Text = Lang.GetString(String.Format("IDS_FUNCTION_BOARDS{0:D}", (m_JalreRo.m_EAConfig[uid].FuncBoardID + 1)));
