@@ -133,7 +133,8 @@ namespace GarsaRex.ComputerIO
 
         /// <summary>
         /// Reads one byte at a time into m_chRecvBuff until a terminator, 10 empty reads in a row,
-        /// 1023 bytes, or no more waiting input. Returns the count of non-terminator chars, with the text in strBuf.
+        /// 1023 bytes, or no more waiting input. Returns the count of non-terminator chars, with the
+        /// text in strBuf.
         /// </summary>
         protected int Receive(Socket socket, ref string strBuf)
         {

@@ -30,7 +30,8 @@ namespace GarsaRex.Programming.ProgramWizard
         protected override void OnBack()
         {
 	        ProgramWizard pw = ((ProgramWizard)Wizard);
-            // Store the radio choice; the routing below uses the PTC value held when this page was entered.
+            // Store the radio choice; the routing below uses the PTC value held when this page was
+            // entered.
             bool bPTC = pw.m_Profile.CurrentInterval.m_bPTC;
             SaveData();
 
