@@ -237,6 +237,31 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AServiceMessageShowsItsChannelWhenAnEarlierChannelIsUnused()
+        {
+            JalreRo.Config cfg = m_App.Config;
+            JalreRo.ServiceMessage kept = cfg.m_ServiceMessage[0];
+            byte[] types = { cfg.m_AIConfig[1].nType, cfg.m_AIConfig[2].nType };
+            cfg.m_AIConfig[1].nType = 0;
+            cfg.m_AIConfig[2].nType = (byte)JalreRo.TYPE.SENSOR;
+            cfg.m_ServiceMessage[0].system = JalreRo.SRV_MSG_SYSTEMS.CHAN3;
+            try
+            {
+                OnSetupPage(3, setup =>
+                {
+                    ComboBox system = (ComboBox)AppFixture.Field(setup.ActivePanel, "comboSystem1");
+                    Assert.Equal(cfg.m_AIConfig[2].name, system.SelectedItem.ToString());
+                });
+            }
+            finally
+            {
+                cfg.m_ServiceMessage[0] = kept;
+                cfg.m_AIConfig[1].nType = types[0];
+                cfg.m_AIConfig[2].nType = types[1];
+            }
+        }
+
+        [Fact]
         public void RestoreShowsTheRestoredValuesOnThePageAtOnce()
         {
             // A removable drive as the README makes one: a folder, and a link to it named as the

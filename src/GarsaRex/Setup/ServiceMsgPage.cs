@@ -175,9 +175,7 @@ namespace GarsaRex.Setup
                 if (index == -1)
                     index = 0;
 
-                // The combo is set by the raw system value, not by the index found above. This
-                // only matches while every analog entry before that value is present in the list.
-                comboSystem[i].SelectedIndex = (int)m_ServiceMessage[selectionindex].system;
+                comboSystem[i].SelectedIndex = index;
 
                 // dateTimePicker
                 if (m_ServiceMessage[selectionindex].date < dateMsgDate[i].MinDate)
