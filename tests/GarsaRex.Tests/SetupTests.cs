@@ -262,6 +262,34 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AMaximumOffTimeTooLongToStoreIsRefused()
+        {
+            JalreRo.Config cfg = m_App.Config;
+            JalreRo.PowerFail kept = cfg.m_PwrFail;
+            cfg.m_PwrFail.recoveryTime = 3600;
+            try
+            {
+                OnSetupPage(0, setup =>
+                {
+                    ((TextBox)AppFixture.Field(setup.ActivePanel, "textPFRHours")).Text = "10";
+                    ((TextBox)AppFixture.Field(setup.ActivePanel, "textPFRMinutes")).Text = "0";
+                    System.Threading.Tasks.Task.Run(() =>
+                    {
+                        AppFixture.WaitFor(() => m_App.Get(() => Application.OpenForms.OfType<MsgBox>().Any(b => b.Visible)), 20);
+                        m_App.Run(() => Application.OpenForms.OfType<MsgBox>().First(b => b.Visible).Close());
+                    });
+                    setup.ActivePanel.SaveData();
+                    Assert.Equal(3600, cfg.m_PwrFail.recoveryTime);
+                });
+            }
+            finally
+            {
+                cfg.m_PwrFail = kept;
+                cfg.SaveConfig();
+            }
+        }
+
+        [Fact]
         public void RestoreShowsTheRestoredValuesOnThePageAtOnce()
         {
             // A removable drive as the README makes one: a folder, and a link to it named as the

@@ -241,8 +241,9 @@ namespace GarsaRex.Setup
                 short h = short.Parse( textPFRHours.Text );
                 short m = short.Parse( textPFRMinutes.Text );
                 // Converts back to seconds. A short tops out at 32767, so more than 9 h 6 min
-                // wraps around. For example, 9:06 gives 32760.
-                m_JalreRo.m_PwrFail.recoveryTime = (short)(h*3600 + m*60);
+                // does not fit and is refused like text that does not parse. For example, 9:06
+                // gives 32760.
+                m_JalreRo.m_PwrFail.recoveryTime = checked((short)(h*3600 + m*60));
                 m_JalreRo.m_PwrFail.recoveryMode = comboPFRMode.SelectedIndex;
 
                 m_JalreRo.m_AuxCoolParams.rsaTime = byte.Parse( textRSATime.Text );
