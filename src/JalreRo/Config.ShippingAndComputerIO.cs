@@ -946,13 +946,6 @@ namespace JalreRo
 
             public void LogCIOError(COMM_INTERFACE comm_interface, string buffer, CIO_ERROR error)
             {
-                  // Keeps at most the ten most recent entries in memory. The oldest entry is
-                  // dropped before a new one is added.
-                  if (m_CIOErrorLog.Count == 10)
-                  {
-                        m_CIOErrorLog.RemoveAt(0);
-                  }
-
                   CIOErrorLogEntry entry = new CIOErrorLogEntry();
                   entry.comm_interface = comm_interface;
                   entry.buffer = buffer;
@@ -961,6 +954,12 @@ namespace JalreRo
 
                   lock (CIOErrorLogLock)
                   {
+                        // Keeps at most the ten most recent entries in memory. The oldest entry is
+                        // dropped before a new one is added.
+                        if (m_CIOErrorLog.Count == 10)
+                        {
+                              m_CIOErrorLog.RemoveAt(0);
+                        }
                         m_CIOErrorLog.Add(entry);
                   }
                   m_NewCIOErrors = true;
