@@ -108,6 +108,11 @@ namespace GarsaRex.AICalWizard
 				Wiz.m_TickLoop.SendAICalData = true;
 				Wiz.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false);
 			}
+
+			if (!Wiz.m_JalreRo.m_CalData.success)
+			{
+				Wiz.m_bCalError = true;
+			}
 		}
 		#endregion
 
