@@ -169,12 +169,12 @@ namespace GarsaRex.ComputerIO
 				byte[] recv;
 				ConverterSendRecv( send, out recv);
 
-				// Reply byte 2 holds EOI in bit 0 and the terminator in bits 1-2; byte 3 holds the
-				// address. If no byte arrived, recv is null and the exception is logged before any
-				// setting changes.
+				// Reply byte 2 holds EOI in bit 0 and the terminator plus one in bits 1-2, as
+				// SaveSettingsToConverter writes it; byte 3 holds the address. If no byte
+				// arrived, recv is null and the exception is logged before any setting changes.
 				this.m_iAddress = recv[3];
 				this.m_bSendEOI = ((recv[2] & 0x01) == 0 ? false: true);
-				this.m_Terminator = (TERMINATOR)((byte)(recv[2] >> 1) & (3));
+				this.m_Terminator = (TERMINATOR)(((byte)(recv[2] >> 1) + 3) & (3));
 			}
 			catch(Exception e)
 			{
