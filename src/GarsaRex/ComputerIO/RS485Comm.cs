@@ -85,6 +85,11 @@ namespace GarsaRex.ComputerIO {
             } while (!done && numRead != 0); // Found Address or value empty.
 
             if (done) {
+                // The rest of the line may not have arrived yet, and the base returns -1 while
+                // nothing is waiting, so it waits up to the read timeout for the first byte.
+                for (int waited = 0; waited < m_SerialPort.ReadTimeout && m_SerialPort.BytesToRead == 0; waited += 10) {
+                    System.Threading.Thread.Sleep(10);
+                }
                 bytesRead = base.Receive(ref strBuf);
             }
 
