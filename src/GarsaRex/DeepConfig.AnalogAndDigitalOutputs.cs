@@ -257,12 +257,12 @@ namespace GarsaRex
 				}
 				comboAOChannel[i].DropDownStyle = ComboBoxStyle.DropDownList;
 			
-				k = comboAOChannel[i].Items.IndexOf(selection);
+				k = (selection == null) ? -1 : comboAOChannel[i].Items.IndexOf(selection);
 				if (k == -1)
 					k = 0;
-				// This throws ArgumentOutOfRangeException when the rebuilt list is empty, because
-				// index 0 does not exist.
-				comboAOChannel[i].SelectedIndex = k;
+				// An empty list, when no input has a non-zero nType, is left with no selection.
+				if (k < comboAOChannel[i].Items.Count)
+					comboAOChannel[i].SelectedIndex = k;
 			}
 			ao_bLoading = false;
 

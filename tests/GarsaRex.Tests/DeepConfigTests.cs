@@ -98,6 +98,23 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void TheAnalogOutputTabOpensWithNoAnalogInputConfigured()
+        {
+            InDeepConfig(deep =>
+            {
+                byte[] types = m_App.Config.m_AIConfig.Select(input => input.nType).ToArray();
+                for (int i = 0; i < types.Length; i++)
+                    m_App.Config.m_AIConfig[i].nType = 0;
+                AppFixture.Call(deep, "AO_OnTabSelect");
+                Assert.Equal(-1, ((ComboBox)AppFixture.Field(deep, "comboCh1")).SelectedIndex);
+
+                for (int i = 0; i < types.Length; i++)
+                    m_App.Config.m_AIConfig[i].nType = types[i];
+                AppFixture.Call(deep, "AO_OnTabSelect");
+            });
+        }
+
+        [Fact]
         public void AValueChangedOnTheScreenSurvivesSaveAndLoad()
         {
             InDeepConfig(deep =>
