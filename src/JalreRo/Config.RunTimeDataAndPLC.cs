@@ -51,12 +51,6 @@ namespace JalreRo
 						m_AOutCalData.Read( br );
 						m_CompIO.Read( br );
 						m_HumRange.Read( br );
-						if ( m_ChamberModel == CHAMBER_MODEL.XATSS )
-						{
-							// export 3.0 initialization values to PV1 and PV2 - cast doubles to int
-							XATSS_DELAY_TIME = (int)m_HumRange.highLim;
-							XATSS_TEMPOFFSET = (int)m_HumRange.lowLim;
-						}
 
 						m_ThermotrimmerConfig.Read( br );
 						m_NetworkCfg.Read( br );
@@ -79,6 +73,12 @@ namespace JalreRo
 						m_CircDemandConfig = br.ReadByte();
 
 						m_ChamberModel = (CHAMBER_MODEL)br.ReadInt32();
+						if ( m_ChamberModel == CHAMBER_MODEL.XATSS )
+						{
+							// export 3.0 initialization values to PV1 and PV2 - cast doubles to int
+							XATSS_DELAY_TIME = (int)m_HumRange.highLim;
+							XATSS_TEMPOFFSET = (int)m_HumRange.lowLim;
+						}
 
 						m_strTBusPort = br.ReadString();
 						m_strIOPort = br.ReadString();

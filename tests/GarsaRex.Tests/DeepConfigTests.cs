@@ -115,6 +115,31 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AnXATSSConfigurationSetsItsDelayAndOffsetAtLoad()
+        {
+            int delay = Config.XATSS_DELAY_TIME, offset = Config.XATSS_TEMPOFFSET;
+            InDeepConfig(deep =>
+            {
+                try
+                {
+                    m_App.Config.m_ChamberModel = CHAMBER_MODEL.XATSS;
+                    m_App.Config.m_HumRange.highLim = 77f;
+                    m_App.Config.m_HumRange.lowLim = 11f;
+                    m_App.Config.SaveConfig();
+                    m_App.Config.m_ChamberModel = CHAMBER_MODEL.SCHAMBER;
+                    m_App.Config.LoadConfig();
+                    Assert.Equal(77, Config.XATSS_DELAY_TIME);
+                    Assert.Equal(11, Config.XATSS_TEMPOFFSET);
+                }
+                finally
+                {
+                    Config.XATSS_DELAY_TIME = delay;
+                    Config.XATSS_TEMPOFFSET = offset;
+                }
+            });
+        }
+
+        [Fact]
         public void AValueChangedOnTheScreenSurvivesSaveAndLoad()
         {
             InDeepConfig(deep =>
