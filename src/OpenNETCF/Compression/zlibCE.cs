@@ -9,14 +9,17 @@ namespace OpenNETCF.Compression
 		
 		public static ErrorCode Compress(
 			byte[] destination,
-			byte[] source)
+			byte[] source,
+			out int compressedSize)
 		{
-			// The whole destination array is the capacity. The size the native call writes back
-			// stays in this local and is not returned.
+			// The whole destination array is the capacity. The native call writes back the size
+			// of the compressed data, which is handed to the caller.
 			int iDestSize	= destination.Length;
 			int iSrcSize	= source.Length;
 
-			return zlib_native.compress(destination, ref iDestSize, source, iSrcSize);
+			ErrorCode result = zlib_native.compress(destination, ref iDestSize, source, iSrcSize);
+			compressedSize = iDestSize;
+			return result;
 		}
         
 		public static ErrorCode Uncompress(
