@@ -1054,7 +1054,7 @@ namespace GarsaRex
             {
                 textChan[ch].Text = m_JalreRo.m_AIConfig[ch].name;
                 textNewSP[ch].Text = m_JalreRo.FormatData(ch, JalreRo.FORMAT.SP, m_JalreRo.m_ManModeParams[ch].newSetPt);
-                textRampRate[ch].Text = m_JalreRo.FormatData(ch, JalreRo.FORMAT.RR);
+                textRampRate[ch].Text = m_JalreRo.FormatData(ch, JalreRo.FORMAT.RR, m_JalreRo.m_ManModeParams[ch].rampRate);
             }
         }
 

@@ -204,6 +204,12 @@ namespace GarsaRex.Tests
             m_App.Run(() => AppFixture.Call(m_App.Form, "buMain_Click", null, EventArgs.Empty));
 
             Assert.Equal(35f, cfg.m_ManModeParams[0].newSetPt);
+
+            // A program leaves its own ramp rate running; the screen shows the stored manual one.
+            cfg.m_ManModeParams[0].rampRate = 7f;
+            cfg.SetRR(0, 3f);
+            m_App.Run(() => AppFixture.Call(m_App.Form, "buManMode_Click", null, EventArgs.Empty));
+            Assert.StartsWith("7.0", m_App.Get(() => ScreenBox("textRampRate1").Text));
         }
     }
 }
