@@ -1085,11 +1085,16 @@ namespace GarsaRex
             listParamGroup.Enabled = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.UNLOCKED);
 
             // Manual throttles need service access; when access drops, the check and all throttle
-            // buttons are hidden, but EnableManThrotMode is not called here.
+            // buttons are hidden, and a checked box is cleared through its click handler so the
+            // channels leave manual throttle too.
             checkManThrot.Visible = (m_JalreRo.m_AccessLevel >= ACCESSLEVEL.SERVICE);
             if (checkManThrot.Visible == false)
             {
-                checkManThrot.Checked = false;
+                if (checkManThrot.Checked)
+                {
+                    checkManThrot.Checked = false;
+                    checkManThrot_Click(checkManThrot, EventArgs.Empty);
+                }
                 for (int i = 0; i < NUMCHANS; i++)
                 {
                     btnManThrot[i].Visible = false;

@@ -211,5 +211,25 @@ namespace GarsaRex.Tests
             m_App.Run(() => AppFixture.Call(m_App.Form, "buManMode_Click", null, EventArgs.Empty));
             Assert.StartsWith("7.0", m_App.Get(() => ScreenBox("textRampRate1").Text));
         }
+
+        [Fact]
+        public void DroppingBelowServiceAccessEndsTheManualThrottles()
+        {
+            Config cfg = m_App.Config;
+            cfg.m_AccessLevel = ACCESSLEVEL.SERVICE;
+            m_App.Run(() =>
+            {
+                ManualMode screen = (ManualMode)AppFixture.Field(m_App.Form, "m_ManMode");
+                screen.OnUpdate();
+                CheckBox check = (CheckBox)ScreenBox("checkManThrot");
+                check.Checked = true;
+                AppFixture.Call(screen, "checkManThrot_Click", check, EventArgs.Empty);
+                cfg.EnableManThrotMode(0, true);
+
+                cfg.m_AccessLevel = ACCESSLEVEL.UNLOCKED;
+                screen.OnUpdate();
+            });
+            Assert.Equal((CTLSTATUS)0, cfg.m_ControlData[0].status & CTLSTATUS.MANTHROT);
+        }
     }
 }
