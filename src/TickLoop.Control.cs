@@ -395,6 +395,7 @@ public partial class TickLoop
         
 
         // calculate the error
+        derate = pband;
         derATE = (thlimit * pband) / 100.0f;
 
         // route input to proper pid based upon control mode

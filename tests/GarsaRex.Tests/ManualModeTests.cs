@@ -136,6 +136,18 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void ASetpointJustBelowTheChamberBuildsUpTheIntegral()
+        {
+            Config cfg = m_App.Config;
+            EnterOnPad("textRampRate1", "0");
+            EnterOnPad("textNewSP1", ((int)Math.Round(cfg.GetPV(0)) - 2).ToString());
+
+            ClickRun();
+
+            Assert.True(AppFixture.WaitFor(() => cfg.m_ControlData[0].resetError != 0, 10), "no integral action inside the band");
+        }
+
+        [Fact]
         public void TheSameBoxTakesASecondValueByASecondTouch()
         {
             TouchAndEnter("textNewSP1", "40");
